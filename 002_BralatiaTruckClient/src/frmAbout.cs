@@ -159,12 +159,26 @@ namespace Bralatia.Truck.Client
 		private void lblWebSite_Click(object sender, System.EventArgs e)
 		{
 			// Process.Start on a URL opens it with the shell's default handler.
-			Process.Start("http://www.vendor.example");
+			try
+			{
+				Process.Start("http://www.vendor.example");
+			}
+			catch
+			{
+				MessageBox.Show("找不到浏览器程序，不能打开网站！","提示",MessageBoxButtons.OK,MessageBoxIcon.Warning);
+			}
 		}
 
 		private void lblMail_Click(object sender, System.EventArgs e)
 		{
-			Process.Start("mailto:service@vendor.example");
+			try
+			{
+				Process.Start("mailto:service@vendor.example");
+			}
+			catch
+			{
+				MessageBox.Show("找不到邮件程序，不能发送邮件！","提示",MessageBoxButtons.OK,MessageBoxIcon.Warning);
+			}
 		}
 
 		private void frmAbout_Click(object sender, System.EventArgs e)

@@ -1367,16 +1367,16 @@ namespace Bralatia.Truck.Client {
 					//如果背景文件存在
 					if (File.Exists(assist.BackgroundImageUrl) == true) 
 						//加载背景文件
-						this.BackgroundImage = Image.FromFile(assist.BackgroundImageUrl);
+						this.BackgroundImage = Image.FromFile(GetNativePath(assist.BackgroundImageUrl));
 					else if(File.Exists(@"..\..\" + assist.BackgroundImageUrl) == true)
 						//加载背景文件
-						this.BackgroundImage = Image.FromFile(@"..\..\" + assist.BackgroundImageUrl);	
+						this.BackgroundImage = Image.FromFile(GetNativePath(@"..\..\" + assist.BackgroundImageUrl));	
 					else if(File.Exists(@"Images\清风.jpg") == true)
 						//加载背景文件
-						this.BackgroundImage = Image.FromFile(@"Images\清风.jpg");
+						this.BackgroundImage = Image.FromFile(GetNativePath(@"Images\清风.jpg"));
 					else if(File.Exists(@"..\..\Images\清风.jpg") == true)
 						//加载背景文件
-						this.BackgroundImage = Image.FromFile(@"..\..\Images\清风.jpg");	
+						this.BackgroundImage = Image.FromFile(GetNativePath(@"..\..\Images\清风.jpg"));	
 				}
 				else 
 				{
@@ -1384,10 +1384,10 @@ namespace Bralatia.Truck.Client {
 					// missing, the form keeps the plain BackColor set in InitializeComponent.
 					if(File.Exists(@"Images\清风.jpg") == true)
 						//加载背景文件
-						this.BackgroundImage = Image.FromFile(@"Images\清风.jpg");
+						this.BackgroundImage = Image.FromFile(GetNativePath(@"Images\清风.jpg"));
 					else if(File.Exists(@"..\..\Images\清风.jpg") == true)
 						//加载背景文件
-						this.BackgroundImage = Image.FromFile(@"..\..\Images\清风.jpg");	
+						this.BackgroundImage = Image.FromFile(GetNativePath(@"..\..\Images\清风.jpg"));	
 				}
 				//设置当前子窗体的界面权限
 				ClientAssist.SetPowers(this,assist.Powers);
@@ -1454,6 +1454,12 @@ namespace Bralatia.Truck.Client {
 			}
 		}
 		//得到替换值得桌面
+		/// <summary>
+		/// 图片由本机的图形库读取，它不经过 MONO_IOMAP，所以路径中的反斜杠先换成本机的目录分隔符。
+		/// </summary>
+		private static string GetNativePath(string iPath) {
+			return iPath.Replace('\\', Path.DirectorySeparatorChar);
+		}
 		private string GetBackgroundImageUrl(string iImageUrl) {
 			// Lookup order is the Images folder under the current directory first, then two levels
 			// up (the layout when run from a build output folder), then the default picture in the
@@ -1484,7 +1490,7 @@ namespace Bralatia.Truck.Client {
 				if (TempBackGround != "") {
 					// Image.FromFile keeps the file locked while the image is in use. If the file
 					// is unreadable or not an image, it throws, and the catch below reports it.
-					this.BackgroundImage = Image.FromFile(TempBackGround);
+					this.BackgroundImage = Image.FromFile(GetNativePath(TempBackGround));
 					// Set only after a successful load, so a failed load leaves the previous saved
 					// URL in place.
 					assist.BackgroundImageUrl = TempBackGround;
@@ -1501,7 +1507,7 @@ namespace Bralatia.Truck.Client {
 				//得到替换值得桌面
 				string TempBackGround = GetBackgroundImageUrl("清风.太空(1024_768).jpg");
 				if (TempBackGround != "") {
-					this.BackgroundImage = Image.FromFile(TempBackGround);
+					this.BackgroundImage = Image.FromFile(GetNativePath(TempBackGround));
 					assist.BackgroundImageUrl = TempBackGround;
 				}
 			}
@@ -1515,7 +1521,7 @@ namespace Bralatia.Truck.Client {
 				//得到替换值得桌面
 				string TempBackGround = GetBackgroundImageUrl("清风.质感(800_600).jpg");
 				if (TempBackGround != "") {
-					this.BackgroundImage = Image.FromFile(TempBackGround);
+					this.BackgroundImage = Image.FromFile(GetNativePath(TempBackGround));
 					assist.BackgroundImageUrl = TempBackGround;
 				}
 			}
@@ -1529,7 +1535,7 @@ namespace Bralatia.Truck.Client {
 				//得到替换值得桌面
 				string TempBackGround = GetBackgroundImageUrl("清风.质感(1024_768).jpg");
 				if (TempBackGround != "") {
-					this.BackgroundImage = Image.FromFile(TempBackGround);
+					this.BackgroundImage = Image.FromFile(GetNativePath(TempBackGround));
 					assist.BackgroundImageUrl = TempBackGround;
 				}
 			}
@@ -1557,7 +1563,7 @@ namespace Bralatia.Truck.Client {
 					//获取保存文件路径和文件名称
 					string strFullFileName = openDialog.FileName;
 					//加载背景文件
-					this.BackgroundImage = Image.FromFile(strFullFileName);
+					this.BackgroundImage = Image.FromFile(GetNativePath(strFullFileName));
 					// The full path chosen by the user is stored as is, not copied into Images. It
 					// is written back on exit, so the next start will only find it if the file is
 					// still at that location; otherwise frmMain_Load falls back to the default
@@ -1699,11 +1705,16 @@ namespace Bralatia.Truck.Client {
 		}
 
 		/// <summary>
-		/// Opens the vendor site through the shell's default URL handler. Any failure here is not
-		/// caught.
+		/// Opens the vendor site through the shell's default URL handler; a failure is reported as a
+		/// missing browser, as the tool launchers report a missing program.
 		/// </summary>
 		private void menuItemHelpContactUs_Click(object sender, System.EventArgs e) {
-			System.Diagnostics.Process.Start("http://www.vendor.example");
+			try {
+				System.Diagnostics.Process.Start("http://www.vendor.example");
+			}
+			catch {
+				MessageBox.Show("找不到浏览器程序，不能打开网站！","提示",MessageBoxButtons.OK,MessageBoxIcon.Warning);
+			}
 		}
 
 		/// <summary>
@@ -2198,7 +2209,7 @@ namespace Bralatia.Truck.Client {
 				//得到替换值得桌面
 				string TempBackGround = GetBackgroundImageUrl("清风(800_600).jpg");
 				if (TempBackGround != "") {
-					this.BackgroundImage = Image.FromFile(TempBackGround);
+					this.BackgroundImage = Image.FromFile(GetNativePath(TempBackGround));
 					assist.BackgroundImageUrl = TempBackGround;
 				}
 			}
@@ -2213,7 +2224,7 @@ namespace Bralatia.Truck.Client {
 				//得到替换值得桌面
 				string TempBackGround = GetBackgroundImageUrl("清风(1024_768).jpg");
 				if (TempBackGround != "") {
-					this.BackgroundImage = Image.FromFile(TempBackGround);
+					this.BackgroundImage = Image.FromFile(GetNativePath(TempBackGround));
 					assist.BackgroundImageUrl = TempBackGround;
 				}
 			}
@@ -2228,7 +2239,7 @@ namespace Bralatia.Truck.Client {
 				//得到替换值得桌面
 				string TempBackGround = GetBackgroundImageUrl("清风.Longhorn(1024_768).jpg");
 				if (TempBackGround != "") {
-					this.BackgroundImage = Image.FromFile(TempBackGround);
+					this.BackgroundImage = Image.FromFile(GetNativePath(TempBackGround));
 					assist.BackgroundImageUrl = TempBackGround;
 				}
 			}
@@ -2243,7 +2254,7 @@ namespace Bralatia.Truck.Client {
 				//得到替换值得桌面
 				string TempBackGround = GetBackgroundImageUrl("清风.Longhorn(800_600).jpg");
 				if (TempBackGround != "") {
-					this.BackgroundImage = Image.FromFile(TempBackGround);
+					this.BackgroundImage = Image.FromFile(GetNativePath(TempBackGround));
 					assist.BackgroundImageUrl = TempBackGround;
 				}
 			}
@@ -2258,7 +2269,7 @@ namespace Bralatia.Truck.Client {
 				//得到替换值得桌面
 				string TempBackGround = GetBackgroundImageUrl("清风.M6(1024_768).jpg");
 				if (TempBackGround != "") {
-					this.BackgroundImage = Image.FromFile(TempBackGround);
+					this.BackgroundImage = Image.FromFile(GetNativePath(TempBackGround));
 					assist.BackgroundImageUrl = TempBackGround;
 				}
 			}
@@ -2273,7 +2284,7 @@ namespace Bralatia.Truck.Client {
 				//得到替换值得桌面
 				string TempBackGround = GetBackgroundImageUrl("清风.M6(800_600).jpg");
 				if (TempBackGround != "") {
-					this.BackgroundImage = Image.FromFile(TempBackGround);
+					this.BackgroundImage = Image.FromFile(GetNativePath(TempBackGround));
 					assist.BackgroundImageUrl = TempBackGround;
 				}
 			}
@@ -2288,7 +2299,7 @@ namespace Bralatia.Truck.Client {
 				//得到替换值得桌面
 				string TempBackGround = GetBackgroundImageUrl("清风.PDC(800_600).jpg");
 				if (TempBackGround != "") {
-					this.BackgroundImage = Image.FromFile(TempBackGround);
+					this.BackgroundImage = Image.FromFile(GetNativePath(TempBackGround));
 					assist.BackgroundImageUrl = TempBackGround;
 				}
 			}
@@ -2303,7 +2314,7 @@ namespace Bralatia.Truck.Client {
 				//得到替换值得桌面
 				string TempBackGround = GetBackgroundImageUrl("清风.PDC(1024_768).jpg");
 				if (TempBackGround != "") {
-					this.BackgroundImage = Image.FromFile(TempBackGround);
+					this.BackgroundImage = Image.FromFile(GetNativePath(TempBackGround));
 					assist.BackgroundImageUrl = TempBackGround;
 				}
 			}
@@ -2318,7 +2329,7 @@ namespace Bralatia.Truck.Client {
 				//得到替换值得桌面
 				string TempBackGround = GetBackgroundImageUrl("清风.桥(1024_768).jpg");
 				if (TempBackGround != "") {
-					this.BackgroundImage = Image.FromFile(TempBackGround);
+					this.BackgroundImage = Image.FromFile(GetNativePath(TempBackGround));
 					assist.BackgroundImageUrl = TempBackGround;
 				}
 			}
@@ -2333,7 +2344,7 @@ namespace Bralatia.Truck.Client {
 				//得到替换值得桌面
 				string TempBackGround = GetBackgroundImageUrl("清风.桥(800_600).jpg");
 				if (TempBackGround != "") {
-					this.BackgroundImage = Image.FromFile(TempBackGround);
+					this.BackgroundImage = Image.FromFile(GetNativePath(TempBackGround));
 					assist.BackgroundImageUrl = TempBackGround;
 				}
 			}
@@ -2348,7 +2359,7 @@ namespace Bralatia.Truck.Client {
 				//得到替换值得桌面
 				string TempBackGround = GetBackgroundImageUrl("清风.山谷(1024_768).jpg");
 				if (TempBackGround != "") {
-					this.BackgroundImage = Image.FromFile(TempBackGround);
+					this.BackgroundImage = Image.FromFile(GetNativePath(TempBackGround));
 					assist.BackgroundImageUrl = TempBackGround;
 				}
 			}
@@ -2363,7 +2374,7 @@ namespace Bralatia.Truck.Client {
 				//得到替换值得桌面
 				string TempBackGround = GetBackgroundImageUrl("清风.山谷(800_600).jpg");
 				if (TempBackGround != "") {
-					this.BackgroundImage = Image.FromFile(TempBackGround);
+					this.BackgroundImage = Image.FromFile(GetNativePath(TempBackGround));
 					assist.BackgroundImageUrl = TempBackGround;
 				}
 			}
@@ -2378,7 +2389,7 @@ namespace Bralatia.Truck.Client {
 				//得到替换值得桌面
 				string TempBackGround = GetBackgroundImageUrl("清风.树(1024_768).jpg");
 				if (TempBackGround != "") {
-					this.BackgroundImage = Image.FromFile(TempBackGround);
+					this.BackgroundImage = Image.FromFile(GetNativePath(TempBackGround));
 					assist.BackgroundImageUrl = TempBackGround;
 				}
 			}
@@ -2393,7 +2404,7 @@ namespace Bralatia.Truck.Client {
 				//得到替换值得桌面
 				string TempBackGround = GetBackgroundImageUrl("清风.树(800_600).jpg");
 				if (TempBackGround != "") {
-					this.BackgroundImage = Image.FromFile(TempBackGround);
+					this.BackgroundImage = Image.FromFile(GetNativePath(TempBackGround));
 					assist.BackgroundImageUrl = TempBackGround;
 				}
 			}

@@ -362,7 +362,14 @@ namespace Bralatia.Truck.Client
 
         private void Softregurl_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.pcsoft.com.cn/Card/list_card_info.aspx?SearchType=&SearchText=清风");
+            try
+            {
+                System.Diagnostics.Process.Start("http://www.pcsoft.com.cn/Card/list_card_info.aspx?SearchType=&SearchText=清风");
+            }
+            catch
+            {
+                MessageBox.Show("找不到浏览器程序，不能打开网站！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
     }
 }
