@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Bralatia.Truck.Super;
-using Bralatia.Truck.Interface;
 using Bralatia.Truck.Configuration;
 
 namespace Bralatia.Truck.Business

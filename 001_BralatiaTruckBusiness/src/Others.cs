@@ -1,6 +1,5 @@
 using Bralatia.Truck.Super;
 using Bralatia.Truck.Data;
-using Bralatia.Truck.Interface;
 using Bralatia.Truck.Configuration;
 using System.Windows.Forms;
 using System.Security.Cryptography;

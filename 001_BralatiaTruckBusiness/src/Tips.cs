@@ -1,6 +1,5 @@
 using System.Data;
 using Bralatia.Truck.Super;
-using Bralatia.Truck.Interface;
 
 namespace Bralatia.Truck.Business
 {
