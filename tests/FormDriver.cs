@@ -1,0 +1,104 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Bralatia.Truck.Tests
+{
+	/// <summary>
+	/// 测试中驱动窗体：自动回答消息框和模态对话框（记录其文字或类型），按工具条按钮，调用私有方法。
+	/// 在 using 块中使用：using (var driver = new FormDriver()) { ... }。
+	/// </summary>
+	public sealed class FormDriver : IDisposable
+	{
+		/// <summary>消息框的回答（OK/Yes 类的按钮用 OK 或 Yes 都可以，按钮中没有的回答换成第一个按钮）。</summary>
+		public DialogResult Answer = DialogResult.OK;
+		/// <summary>依次出现的消息框文字。</summary>
+		public readonly List<string> Messages = new List<string>();
+		/// <summary>依次打开的其他模态窗体。</summary>
+		public readonly List<Form> Dialogs = new List<Form>();
+		/// <summary>模态窗体打开时调用（例如在选择窗体中选一行）；之后窗体被关闭。</summary>
+		public Action<Form> OnDialog;
+
+		private readonly Timer timer = new Timer();
+		private static readonly FieldInfo messageText = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
+			.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+
+		public FormDriver()
+		{
+			timer.Interval = 30;
+			timer.Tick += new EventHandler(Tick);
+			timer.Start();
+		}
+
+		private void Tick(object sender, EventArgs e)
+		{
+			foreach (Form f in new ArrayList(Application.OpenForms))
+			{
+				if (!f.Visible || !f.Modal || Dialogs.Contains(f))
+					continue;
+				if (f.GetType().Name == "MessageBoxForm")
+				{
+					Messages.Add((string)messageText.GetValue(f));
+					f.DialogResult = Answer;
+				}
+				else
+				{
+					Dialogs.Add(f);
+					if (OnDialog != null)
+						OnDialog(f);
+					f.Close();
+				}
+			}
+		}
+
+		/// <summary>最后一个消息框的文字；没有时为 ""。</summary>
+		public string LastMessage
+		{
+			get { return Messages.Count == 0 ? "" : Messages[Messages.Count - 1]; }
+		}
+
+		/// <summary>按下窗体的工具条 tb 上第 iIndex 个按钮（与用户点击相同，触发 ButtonClick）。</summary>
+		public static void Press(Form iForm, int iIndex)
+		{
+			ToolBar tb = (ToolBar)Field(iForm, "tb");
+			typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(tb, new object[] { new ToolBarButtonClickEventArgs(tb.Buttons[iIndex]) });
+			Application.DoEvents();
+		}
+
+		/// <summary>窗体（含基类）的字段。</summary>
+		public static object Field(object iObject, string iName)
+		{
+			for (Type t = iObject.GetType(); t != null; t = t.BaseType)
+			{
+				FieldInfo f = t.GetField(iName, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+				if (f != null)
+					return f.GetValue(iObject);
+			}
+			throw new MissingFieldException(iObject.GetType().Name, iName);
+		}
+
+		/// <summary>调用窗体（含基类）的私有方法，例如事件处理过程。</summary>
+		public static object Call(object iObject, string iName, params object[] iArgs)
+		{
+			for (Type t = iObject.GetType(); t != null; t = t.BaseType)
+			{
+				MethodInfo m = t.GetMethod(iName, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly);
+				if (m != null)
+				{
+					try { return m.Invoke(iObject, iArgs); }
+					catch (TargetInvocationException e) { throw e.InnerException; }
+				}
+			}
+			throw new MissingMethodException(iObject.GetType().Name, iName);
+		}
+
+		public void Dispose()
+		{
+			timer.Stop();
+			timer.Dispose();
+		}
+	}
+}
