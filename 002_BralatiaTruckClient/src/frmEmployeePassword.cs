@@ -297,8 +297,8 @@ namespace Bralatia.Truck.Client
 					// the one making the change, so the dialog can only change its own password.
 					string m_strResult = this.employee.UpdateEmployeePassword(this.assist.CompanyId, 
 						this.assist.EmployeeId, 
-						this.txtOldEmployeePassword.Text, 
-						this.txtNewEmployeePassword.Text, 
+						this.assist.GetHashPassword(this.txtOldEmployeePassword.Text), 
+						this.assist.GetHashPassword(this.txtNewEmployeePassword.Text), 
 						this.assist.EmployeeId, 
 						System.DateTime.Now);
 					// Success is judged only by whether the returned message contains the failure

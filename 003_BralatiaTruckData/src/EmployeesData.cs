@@ -633,9 +633,8 @@ namespace Bralatia.Truck.Data
 				vSelectSQL += " AND DepartmentId like '" + SqlText(iDepartmentId) + "%'";
 			if(iRoleId != "")
 				vSelectSQL += " AND RoleId ='" + SqlText(iRoleId) + "'";
-			// The value -1 means no captain filter. Any other text is run through SqlNumber, so
-			// empty or non-numeric input yields "= NULL" and returns no rows instead of ignoring
-			// the filter.
+			// The value -1 means no captain filter. "true" and "false" (from the query screen)
+			// become the stored booleans 1 and 0; other non-numeric input yields "= NULL".
 			if(iEmployeeIsCaptain != "-1")
 				vSelectSQL += " AND EmployeeIsCaptain =" + SqlNumber(iEmployeeIsCaptain);
 
@@ -676,8 +675,7 @@ namespace Bralatia.Truck.Data
 				vSelectSQL += " AND DepartmentId like '" + SqlText(iDepartmentId) + "%'";
 			if(iRoleId != "")
 				vSelectSQL += " AND RoleId ='" + SqlText(iRoleId) + "'";
-			// The value -1 means no captain filter; empty or non-numeric input turns into "= NULL"
-			// and the search returns nothing.
+			// The value -1 means no captain filter; "true"/"false" filter as the stored 1/0.
 			if(iEmployeeIsCaptain != "-1")
 				vSelectSQL += " AND EmployeeIsCaptain =" + SqlNumber(iEmployeeIsCaptain);
 
@@ -848,12 +846,15 @@ namespace Bralatia.Truck.Data
 		/// </summary>
 		private static string SqlNumber(string iValue)
 		{
-			// Only text that parses as a 64-bit integer reaches the query; anything else,
-			// including empty text or a value too large for long, becomes NULL, and "= NULL"
+			// Only text that parses as a 64-bit integer or as "true"/"false" (stored as 1/0)
+			// reaches the query; anything else, including empty text, becomes NULL, and "= NULL"
 			// matches no rows under standard SQL null rules.
 			long vNumber;
+			bool vBoolean;
 			if (long.TryParse(iValue, out vNumber))
 				return vNumber.ToString();
+			if (bool.TryParse(iValue, out vBoolean))
+				return vBoolean ? "1" : "0";
 			return "NULL";
 		}
 	}
