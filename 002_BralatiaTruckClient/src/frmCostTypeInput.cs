@@ -6,7 +6,6 @@ using CrystalDecisions.Shared;
 using System.Data; 
 using System.Data.SqlClient; 
 using System.IO; 
-using Bralatia.Truck.Common; 
 using Bralatia.Truck.Business; 
 using Bralatia.Truck.Configuration;
 

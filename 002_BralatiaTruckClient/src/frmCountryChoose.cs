@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using CrystalDecisions.Shared;
 using System.Data; 
 using System.Data.SqlClient; 
-using Bralatia.Truck.Common; 
 using Bralatia.Truck.Business; 
 using Bralatia.Truck.Configuration;
 

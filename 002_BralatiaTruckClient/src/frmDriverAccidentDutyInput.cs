@@ -5,7 +5,6 @@ namespace Bralatia.Truck.Client
 	using System.IO;
 	using System.Data;
 	using Bralatia.Truck.Business;
-	using Bralatia.Cartography.Client;
 
 	public class frmDriverAccidentDutyInput : frmSuperChild0
 	{	

@@ -4,7 +4,6 @@ using System.Data;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Bralatia.Common;
 using Bralatia.Truck.Business;
 //引用水晶报表的名字空间
 using CrystalDecisions.CrystalReports.Engine;

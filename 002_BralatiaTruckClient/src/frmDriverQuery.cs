@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
-using Super;
 using Bralatia.Truck.Business;
 using System.Data;
 namespace Bralatia.Truck.Client

@@ -11,7 +11,7 @@ namespace Bralatia.Truck.Client
 	/// <summary>
 	/// 员工详细资料视窗类(来自Super class)
 	/// </summary>
-	public class frmEmployeeDetail:Super.frmSuperChild0Child1Child0
+	public class frmEmployeeDetail:frmSuperChild0Child1Child0
 	{
         #region private 控件宣告
 
@@ -1126,7 +1126,7 @@ namespace Bralatia.Truck.Client
                 {
                     // The report title is the company header from assist followed by the fixed
                     // caption, and the employee id on screen picks the record in the report.
-                    Business.frmCrystalReport rptForm = new Business.frmCrystalReport(ds, _rptpath, assist.CompanyReportHeader + "员工详细资料", txtEmployeeId.Text);
+                    frmCrystalReport rptForm = new frmCrystalReport(ds, _rptpath, assist.CompanyReportHeader + "员工详细资料", txtEmployeeId.Text);
                     rptForm.ShowDialog();
                 }
             }

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using Bralatia.Truck.Common;
 using Bralatia.Truck.Business;
 
 namespace Bralatia.Truck.Client

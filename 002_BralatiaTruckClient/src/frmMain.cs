@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using Super;
 using Bralatia.Truck.Business;
 using Bralatia.Truck.Configuration;
 

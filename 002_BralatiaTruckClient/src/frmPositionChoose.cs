@@ -13,7 +13,7 @@ namespace Bralatia.Truck.Client
 	/// <summary>
 	/// frmPositionChoose 的摘要说明。
 	/// </summary>
-	public class frmPositionChoose : Bralatia.Truck.Super.frmSuperChild6
+	public class frmPositionChoose : Bralatia.Truck.Client.frmSuperChild6
 	{
 		/// <summary>
 		/// 必需的设计器变量。

@@ -6,7 +6,6 @@ using System.IO;
 
 using Bralatia.Truck.Business;
 
-using Bralatia.Truck.Public;
 
 namespace Bralatia.Truck.Client
 {

@@ -5,7 +5,6 @@ using System.Data;
 
 using Bralatia.Truck.Business;
 
-using Bralatia.Truck.Public;
 
 namespace Bralatia.Truck.Client
 {

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Bralatia.Truck.BLL;
-using Bralatia.Truck.Common;
 
 namespace Bralatia.Truck.Client
 {

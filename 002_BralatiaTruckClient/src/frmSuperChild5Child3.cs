@@ -2,10 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
-using Bralatia.Truck.Common;
-using Bralatia.Truck.Client.common;
 using Bralatia.Truck.Business;
-using Bralatia.SuperClient;
 
 
 namespace Bralatia.Truck.Client

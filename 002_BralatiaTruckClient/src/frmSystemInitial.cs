@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
-using Bralatia.Truck.Common;
 using Bralatia.Truck.Business;
-using Bralatia.Truck.Client.common;
 using System.ComponentModel;
 using System.Windows.Forms;
 

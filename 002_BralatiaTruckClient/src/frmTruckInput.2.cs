@@ -1,11 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Bralatia.Web;
-using Bralatia.Truck.DataModule;
 using Bralatia.Truck.Business;
-using Bralatia.Utils;
-using Bralatia.Client;
 
 namespace Bralatia.Truck.Client
 {
