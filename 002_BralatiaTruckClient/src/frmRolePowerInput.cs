@@ -201,8 +201,9 @@ namespace Bralatia.Truck.Client
 				chk.Size=new System.Drawing.Size(148,20);
 				chk.TabIndex=i;
 				chk.Tag=i;
-				chk.Text=menus[i].Text;
-				if(menus[i].Parent is MenuItem)
+				// 主窗体没有的菜单项以其字段名显示
+				chk.Text=menus[i]!=null?menus[i].Text:ClientAssist.PowerMenuNames[i];
+				if(menus[i]!=null&&menus[i].Parent is MenuItem)
 					this.tt.SetToolTip(chk,((MenuItem)menus[i].Parent).Text+" > "+menus[i].Text);
 				chk.CheckedChanged+=new System.EventHandler(this.chkPower_CheckedChanged);
 				chkPowers[i]=chk;
