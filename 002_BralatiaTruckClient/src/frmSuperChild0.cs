@@ -128,7 +128,7 @@ namespace Bralatia.Truck.Client
 			// 
 			this.lblNavigation.Location = new System.Drawing.Point(608, 483);
 			this.lblNavigation.Name = "lblNavigation";
-			this.lblNavigation.Size = new System.Drawing.Size(72, 13);
+			this.lblNavigation.Size = new System.Drawing.Size(72, 16);
 			this.lblNavigation.TabIndex = 55;
 			this.lblNavigation.Text = "记录导航";
 			// 
@@ -254,7 +254,7 @@ namespace Bralatia.Truck.Client
 			// 
 			this.lblQuery.Location = new System.Drawing.Point(8, 483);
 			this.lblQuery.Name = "lblQuery";
-			this.lblQuery.Size = new System.Drawing.Size(72, 13);
+			this.lblQuery.Size = new System.Drawing.Size(72, 16);
 			this.lblQuery.TabIndex = 57;
 			this.lblQuery.Text = "记录查找";
 			this.lblQuery.Visible = false;

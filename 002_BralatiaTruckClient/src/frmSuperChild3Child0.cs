@@ -76,11 +76,12 @@ namespace Bralatia.Truck.Client
 			// btnQueryClear
 			// 
 			this.btnQueryClear.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-			this.btnQueryClear.Location = new System.Drawing.Point(276, 16);
+			this.btnQueryClear.ImageIndex = 11;
+			this.btnQueryClear.ImageList = this.il;
+			this.btnQueryClear.Location = new System.Drawing.Point(274, 16);
 			this.btnQueryClear.Name = "btnQueryClear";
-			this.btnQueryClear.Size = new System.Drawing.Size(16, 21);
+			this.btnQueryClear.Size = new System.Drawing.Size(20, 21);
 			this.btnQueryClear.TabIndex = 99;
-			this.btnQueryClear.Text = "×";
 			this.tt.SetToolTip(this.btnQueryClear, "清除查询条件");
 			// 
 			// dg
