@@ -71,7 +71,9 @@ namespace System.Data.OleDb
 
 		protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
 		{
-			return ToSqlite().ExecuteReader(behavior);
+			SqliteCommand command = ToSqlite();
+			Connection.ReaderCommands.Add(command);
+			return command.ExecuteReader(behavior);
 		}
 
 		private SqliteCommand ToSqlite()

@@ -1,5 +1,6 @@
 // 替身：代替 System.Data.OleDb 中的 OLE DB/Jet（Mono 没有 OLE DB），实际工作交给 Mono.Data.Sqlite。
 // 只含 003、004 调用到的成员。
+using System.Collections.Generic;
 using System.Data.Common;
 using System.IO;
 using Mono.Data.Sqlite;
@@ -13,6 +14,8 @@ namespace System.Data.OleDb
 	{
 		private string connectionString = "";
 		internal SqliteConnection Inner;
+		/// <summary>读取用的命令：关闭连接时释放，否则未结束的语句使文件在垃圾回收前一直打开。</summary>
+		internal readonly List<SqliteCommand> ReaderCommands = new List<SqliteCommand>();
 
 		public OleDbConnection() { }
 		public OleDbConnection(string connectionString) { ConnectionString = connectionString; }
@@ -52,6 +55,9 @@ namespace System.Data.OleDb
 
 		public override void Close()
 		{
+			foreach (SqliteCommand command in ReaderCommands)
+				command.Dispose();
+			ReaderCommands.Clear();
 			if (Inner != null)
 				Inner.Close();
 		}
@@ -75,6 +81,7 @@ namespace System.Data.OleDb
 		{
 			if (disposing && Inner != null)
 			{
+				Close();
 				Inner.Dispose();
 				Inner = null;
 			}
