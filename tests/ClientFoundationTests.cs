@@ -32,12 +32,12 @@ namespace Bralatia.Truck.Tests
 				box.Text = "车";
 				Assert.Equal(4, view.Count);
 				box.Text = "式";
-				Assert.Equal(1, view.Count);
+				Assert.Single(view);
 				Assert.Equal("厢式货车", view[0]["TruckTypeName"]);
 				box.Text = "O'N";
-				Assert.Equal(1, view.Count);
+				Assert.Single(view);
 				box.Text = "[*%";
-				Assert.Equal(0, view.Count);
+				Assert.Empty(view);
 
 				// 清除按钮清空查询框，显示全部记录
 				((Button)FormDriver.Field(form, "btnQueryClear")).PerformClick();
@@ -64,7 +64,7 @@ namespace Bralatia.Truck.Tests
 				((TextBox)FormDriver.Field(form, "txtRoleName")).Text = "管理";
 				Assert.Equal(2, view.Count);
 				((TextBox)FormDriver.Field(form, "txtRoleId")).Text = "3";
-				Assert.Equal(1, view.Count);
+				Assert.Single(view);
 				Assert.Equal("R003", view[0]["RoleId"]);
 			}
 		}
