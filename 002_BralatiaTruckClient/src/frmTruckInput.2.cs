@@ -1,11 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Bralatia.Web;
-using Bralatia.Truck.DataModule;
 using Bralatia.Truck.Business;
-using Bralatia.Utils;
-using Bralatia.Client;
 
 namespace Bralatia.Truck.Client
 {
@@ -206,6 +202,7 @@ namespace Bralatia.Truck.Client
 			// btnHidden
 			// 
 			this.btnHidden.Name = "btnHidden";
+			this.btnHidden.Click += new System.EventHandler(this.btnHidden_Click);
 			// 
 			// gbQuery
 			// 
