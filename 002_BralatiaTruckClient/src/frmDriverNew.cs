@@ -296,6 +296,7 @@ namespace Bralatia.Truck.Client
 			// pn
 			// 
 			this.pn.Name = "pn";
+			this.pn.Visible = false;
 			// 
 			// il
 			// 

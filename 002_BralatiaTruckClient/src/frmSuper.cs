@@ -221,6 +221,11 @@ namespace Bralatia.Truck.Client
 				// and counted by HasChanges. HasChanges looks at every table in the data set, not
 				// only iTableName. On any exception the result is false, which reads as "no
 				// changes".
+				// Mono 的 EndCurrentEdit 不取控件上的值，先写回与当前行不同的控件值
+				BindingManagerBase bm = iBindingContext[iDataSet,iTableName];
+				foreach (Binding b in bm.Bindings)
+					if (bm.Position != -1 && Convert.ToString(b.Control.GetType().GetProperty(b.PropertyName).GetValue(b.Control,null)) != Convert.ToString(((DataRowView)bm.Current)[b.BindingMemberInfo.BindingField]))
+						b.WriteValue();
 				iBindingContext[iDataSet,iTableName].EndCurrentEdit();
 				return iDataSet.HasChanges();
 			}
