@@ -202,6 +202,7 @@ namespace Bralatia.Truck.Client
 			// btnHidden
 			// 
 			this.btnHidden.Name = "btnHidden";
+			this.btnHidden.Click += new System.EventHandler(this.btnHidden_Click);
 			// 
 			// gbQuery
 			// 
