@@ -292,7 +292,10 @@ namespace Bralatia.Truck.Client
 						dr["CompanyId"] = assist.CompanyId;
 						dr["Operator"] = assist.EmployeeId;
 						dr["OperationTime"] = System.DateTime.Now;
+						// Mono 的 DataGrid 在绑定时新增空表的第一行会出错，新增时先解除绑定
+						dg.DataSource = null;
 						businessLines.Tables["BusinessLines"].Rows.Add(dr);
+						dg.DataSource = dv;
 						
 						this.dg.Refresh();
 						// The new row shows up last among undeleted rows, and column 1 is the name

@@ -379,7 +379,10 @@ namespace Bralatia.Truck.Client
 						InputRow["OperationTime"]=System.DateTime.Now;
 						// The row goes to the end of the table, so the current cell is set to the
 						// last undeleted position to begin editing its name column, index 1.
+						// Mono 的 DataGrid 在绑定时新增空表的第一行会出错，新增时先解除绑定
+						dg.DataSource = null;
 						credits.Tables["Credits"].Rows.Add(InputRow);
+						dg.DataSource = dv;
 
 						//refresh form
 						this.dg.Refresh();

@@ -247,7 +247,10 @@ namespace Bralatia.Truck.Client
 						dRow["CompanyId"]=assist.CompanyId;
 						dRow["Operator"]=assist.EmployeeId;
 						dRow["OperationTime"]=DateTime.Now;						
+						// Mono 的 DataGrid 在绑定时新增空表的第一行会出错，新增时先解除绑定
+						dg.DataSource = null;
 						driverAccidentDutys.Tables["DriverAccidentDutys"].Rows.Add(dRow);
+						dg.DataSource = dv;
 						dg.Refresh();					
 						// Column 1 puts the cursor on the name column, since the id column is
 						// hidden.

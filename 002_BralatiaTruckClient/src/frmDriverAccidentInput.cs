@@ -271,7 +271,10 @@ namespace Bralatia.Truck.Client
 						dr["CompanyId"]=assist.CompanyId;
 						dr["Operator"]=assist.EmployeeId;
 						dr["OperationTime"]=System.DateTime.Now;
+						// Mono 的 DataGrid 在绑定时新增空表的第一行会出错，新增时先解除绑定
+						dg.DataSource = null;
 						driverAccidents.Tables["DriverAccidents"].Rows.Add(dr);
+						dg.DataSource = dv;
 						dg.Refresh();
 						// Puts the cursor on the name column (1) of the new row, which is appended
 						// as the last visible row.

@@ -392,7 +392,10 @@ namespace Bralatia.Truck.Client
 						newRow["Operator"] = assist.EmployeeId;
 						newRow["OperationTime"] = DateTime.Now;
 
+						// Mono 的 DataGrid 在绑定时新增空表的第一行会出错，新增时先解除绑定
+						dg.DataSource = null;
 						driverCardTypes.Tables["DriverCardTypes"].Rows.Add(newRow);
+						dg.DataSource = dv;
 						dg.Refresh();
 						// 刷新网格指针,定位到新加行
 						dg.CurrentCell = new DataGridCell(

@@ -1924,7 +1924,10 @@ namespace Bralatia.Truck.Client
 									drTemp["Remark"] = "";
 									drTemp["Operator"] = assist.EmployeeId;
 									drTemp["OperationTime"] = DateTime.Now;
+									// Mono 的 DataGrid 在绑定时新增空表的第一行会出错，新增时先解除绑定
+									dgDriverCheckItem.DataSource = null;
 									drivers.Tables["DriverCheckItems"].Rows.Add(drTemp);
+									dgDriverCheckItem.DataSource = dvDriverCheckItems;
 									frmDriverInputCheckItemDetail driverInputCheckItemDetail = new frmDriverInputCheckItemDetail(drivers,drTemp["DriverCheckItemId"].ToString(),txtDriverId.Text,txtDriverName.Text,assist);
 									driverInputCheckItemDetail.ShowDialog();
 									dgDriverCheckItem.Refresh();
@@ -1955,7 +1958,10 @@ namespace Bralatia.Truck.Client
 									drTemp["Remark"] = "";
 									drTemp["Operator"] = assist.EmployeeId;
 									drTemp["OperationTime"] = DateTime.Now;
+									// Mono 的 DataGrid 在绑定时新增空表的第一行会出错，新增时先解除绑定
+									dgDriverAccidentItem.DataSource = null;
 									drivers.Tables["DriverAccidentItems"].Rows.Add(drTemp);
+									dgDriverAccidentItem.DataSource = dvDriverAccidentItems;
 									frmDriverInputAccidentItemDetail driverInputAccidentItemDetail = new frmDriverInputAccidentItemDetail(drivers,drTemp["DriverAccidentItemId"].ToString(),txtDriverId.Text,txtDriverName.Text,assist);
 									driverInputAccidentItemDetail.ShowDialog();
 									dgDriverAccidentItem.Refresh();

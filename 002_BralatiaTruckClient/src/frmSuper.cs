@@ -272,13 +272,16 @@ namespace Bralatia.Truck.Client
 				{
 					int rowNumber = dg.CurrentCell.RowNumber;
 					int columnNumber = dg.CurrentCell.ColumnNumber;
-					//移动cell
-					dg.CurrentCell = new DataGridCell(-1,-1);
-					// Moving the current cell off the grid and back makes the DataGrid commit the
-					// text still being typed in the cell. Only then does EndCurrentEdit push the
-					// whole row into the data set. The saved row and column numbers put the cursor
-					// back where it was.
-					dg.CurrentCell = new DataGridCell(rowNumber,columnNumber);
+					//移动cell（Mono 的 DataGrid 没有行时移动会出错）
+					if (dg.BindingContext[dg.DataSource,dg.DataMember].Count > 0)
+					{
+						dg.CurrentCell = new DataGridCell(-1,-1);
+						// Moving the current cell off the grid and back makes the DataGrid commit the
+						// text still being typed in the cell. Only then does EndCurrentEdit push the
+						// whole row into the data set. The saved row and column numbers put the cursor
+						// back where it was.
+						dg.CurrentCell = new DataGridCell(rowNumber,columnNumber);
+					}
 					//接受修改,数据库不支持强制数字类型转换
 					iBindingContext[iDataSet,iTableName].EndCurrentEdit();
 				}
