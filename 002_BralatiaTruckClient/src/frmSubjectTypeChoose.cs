@@ -139,7 +139,7 @@ namespace Bralatia.Truck.Client
 			DataGridTableStyle dgts = new DataGridTableStyle();
 			// This mapping name must equal the name of the table passed in, or the style is not
 			// applied.
-			dgts.MappingName = "ModernTransport_SubjectTypes";
+			dgts.MappingName = "SubjectTypes";
 			//设置表头背景为淡蓝色
 			dgts.HeaderBackColor = System.Drawing.Color.FromArgb(225,243,255);
 			//列格式：列头、绑定列(数据列)、宽度、是否为只读、对齐方式
