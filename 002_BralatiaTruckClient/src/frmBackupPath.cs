@@ -52,7 +52,7 @@ namespace Bralatia.Truck.Client {
       this.tb.ShowToolTips = true;
       this.tb.Size = new System.Drawing.Size(192, 42);
       this.tb.TabIndex = 2;
-      this.tb.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.tbBackupLocal_ButtonClick);
+      this.tb.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.tbBackupPath_ButtonClick);
       // 
       // tbBackup
       // 

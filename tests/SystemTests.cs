@@ -1,0 +1,134 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using Bralatia.Truck.Business;
+using Bralatia.Truck.Client;
+using Bralatia.Truck.Data;
+using Xunit;
+
+namespace Bralatia.Truck.Tests
+{
+	/// <summary>
+	/// 程序的启动（登录）和“系统资料设置”菜单：备份与恢复、系统初始化、软件注册、系统参数。
+	/// </summary>
+	public class SystemTests
+	{
+		private static Assist Login(string iCompanyId, string iEmployeeId, string iPassword, FormDriver iDriver, out frmLogin oLogin)
+		{
+			oLogin = new frmLogin();
+			((TextBox)FormDriver.Field(oLogin, "txtCompanyId")).Text = iCompanyId;
+			((TextBox)FormDriver.Field(oLogin, "txtEmployeeId")).Text = iEmployeeId;
+			((TextBox)FormDriver.Field(oLogin, "txtEmployeePassword")).Text = iPassword;
+			FormDriver.Call(oLogin, "btnOk_Click", null, EventArgs.Empty);
+			return (Assist)FormDriver.Field(oLogin, "assist");
+		}
+
+		[Fact]
+		public void SeededOperatorLogsInAndWrongPasswordIsRefused()
+		{
+			using (new TestDatabase())
+			using (FormDriver driver = new FormDriver())
+			{
+				frmLogin login;
+				Assist assist = Login("0001", "admin", "123456", driver, out login);
+				Assert.Equal(DialogResult.OK, login.DialogResult);
+				Assert.Equal("0001", assist.CompanyId);
+				Assert.Equal("admin", assist.EmployeeId);
+				Assert.True(Array.TrueForAll(assist.Powers, p => p));
+				Assert.Empty(driver.Messages);
+
+				Login("0001", "admin", "654321", driver, out login);
+				Assert.NotEqual(DialogResult.OK, login.DialogResult);
+				Assert.Contains("错误", driver.LastMessage);
+			}
+		}
+
+		private static Assist Admin()
+		{
+			Assist assist = new Assist();
+			assist.CompanyId = "0001";
+			assist.EmployeeId = "admin";
+			return assist;
+		}
+
+		private static int ColorCount(TestDatabase iDb)
+		{
+			return new ColorsData(iDb.ConnectionString).GetColors("0001").Tables["Colors"].Rows.Count;
+		}
+
+		[Fact]
+		public void BackupThenRestoreBringsBackTheBackedUpData()
+		{
+			using (TestDatabase db = new TestDatabase())
+			using (FormDriver driver = new FormDriver())
+			{
+				frmMain main = new frmMain(Admin());
+				FormDriver.Press(new frmBackupLocal(main, Admin()), 0);
+				Assert.True(File.Exists(Path.Combine(db.Root, "Data", "Backup", "Truck.mdb")));
+
+				int before = ColorCount(db);
+				new ColorsData(db.ConnectionString).Insert("C1", "0001", "红色", "", "admin", DateTime.Now);
+				Assert.Equal(before + 1, ColorCount(db));
+
+				FormDriver.Press(new frmLoadLocal(main, Admin()), 0);
+				Assert.Equal(before, ColorCount(db));
+				Assert.Equal("恢复数据完毕", driver.LastMessage);
+			}
+		}
+
+		[Fact]
+		public void SystemInitialEmptiesTheSlipTables()
+		{
+			using (TestDatabase db = new TestDatabase())
+			using (FormDriver driver = new FormDriver())
+			{
+				GasItemsData gasItems = new GasItemsData(db.ConnectionString);
+				DataSet ds = gasItems.GetNewGasItems("0001");
+				DataRow row = ds.Tables["GasItems"].NewRow();
+				foreach (DataColumn column in row.Table.Columns)
+					row[column] = column.DataType == typeof(string) ? (object)"1" : column.DataType == typeof(DateTime) ? (object)DateTime.Now : Convert.ChangeType(0, column.DataType);
+				row["CompanyId"] = "0001";
+				ds.Tables["GasItems"].Rows.Add(row);
+				Assert.DoesNotContain("失败", gasItems.UpdateGasItems(ds));
+
+				FormDriver.Press(new frmSystemInitial(new frmMain(Admin()), Admin()), 5);
+				Assert.Equal(0, gasItems.GetGasItems("0001").Tables["GasItems"].Rows.Count);
+			}
+		}
+
+		[Fact]
+		public void WrongSerialLeavesTheRegistrationFileUntouched()
+		{
+			using (TestDatabase db = new TestDatabase())
+			using (FormDriver driver = new FormDriver())
+			{
+				string file = Path.Combine(db.Root, "Files", "OrderCode.dll");
+				File.WriteAllText(file, "");
+				frmSoftwareRegister register = new frmSoftwareRegister(new frmMain(Admin()), Admin());
+				foreach (string box in new string[] { "txtOrder1", "txtOrder2", "txtOrder3", "txtOrder4" })
+					((TextBox)FormDriver.Field(register, box)).Text = "ABCD";
+				FormDriver.Call(register, "btnOk_Click", null, EventArgs.Empty);
+				Assert.Equal("", File.ReadAllText(file));
+				Assert.Contains("序列号无效", driver.LastMessage);
+			}
+		}
+
+		[Fact]
+		public void SettingsScreenTurnsTheTipsOnForTheNextLogin()
+		{
+			using (new TestDatabase())
+			using (FormDriver driver = new FormDriver())
+			{
+				frmSystemSet set = new frmSystemSet(new frmMain(Admin()), Admin());
+				set.Show();
+				((CheckBox)FormDriver.Field(set, "chkCompanyIsTip")).Checked = true;
+				FormDriver.Press(set, 6);
+				Assert.DoesNotContain("失败", driver.LastMessage);
+
+				frmLogin login;
+				Assert.True(Login("0001", "admin", "123456", driver, out login).CompanyIsTip);
+			}
+		}
+	}
+}
