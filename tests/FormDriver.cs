@@ -59,6 +59,34 @@ namespace Bralatia.Truck.Tests
 			get { return Messages.Count == 0 ? "" : Messages[Messages.Count - 1]; }
 		}
 
+		/// <summary>种子数据中的操作员 admin（公司 0001，全部权限），即登录后 assist 的内容。</summary>
+		public static Bralatia.Truck.Business.Assist Admin()
+		{
+			Bralatia.Truck.Business.Assist assist = new Bralatia.Truck.Business.Assist();
+			assist.CompanyId = "0001";
+			assist.EmployeeId = "admin";
+			for (int i = 0; i < assist.Powers.Length; i++)
+				assist.Powers[i] = true;
+			return assist;
+		}
+
+		/// <summary>显示主窗体（与登录后相同），子窗体以它为 MdiParent 打开。</summary>
+		public static Bralatia.Truck.Client.frmMain Main(Bralatia.Truck.Business.Assist iAssist)
+		{
+			Bralatia.Truck.Client.frmMain main = new Bralatia.Truck.Client.frmMain(iAssist);
+			main.Show();
+			Application.DoEvents();
+			return main;
+		}
+
+		/// <summary>像主窗体的菜单那样打开子窗体：显示它（执行其 Load）。</summary>
+		public static T Open<T>(T iForm) where T : Form
+		{
+			iForm.Show();
+			Application.DoEvents();
+			return iForm;
+		}
+
 		/// <summary>按下窗体的工具条 tb 上第 iIndex 个按钮（与用户点击相同，触发 ButtonClick）。</summary>
 		public static void Press(Form iForm, int iIndex)
 		{

@@ -44,14 +44,6 @@ namespace Bralatia.Truck.Tests
 			}
 		}
 
-		private static Assist Admin()
-		{
-			Assist assist = new Assist();
-			assist.CompanyId = "0001";
-			assist.EmployeeId = "admin";
-			return assist;
-		}
-
 		private static int ColorCount(TestDatabase iDb)
 		{
 			return new ColorsData(iDb.ConnectionString).GetColors("0001").Tables["Colors"].Rows.Count;
@@ -63,15 +55,16 @@ namespace Bralatia.Truck.Tests
 			using (TestDatabase db = new TestDatabase())
 			using (FormDriver driver = new FormDriver())
 			{
-				frmMain main = new frmMain(Admin());
-				FormDriver.Press(new frmBackupLocal(main, Admin()), 0);
+				Assist assist = FormDriver.Admin();
+				frmMain main = FormDriver.Main(assist);
+				FormDriver.Press(FormDriver.Open(new frmBackupLocal(main, assist)), 0);
 				Assert.True(File.Exists(Path.Combine(db.Root, "Data", "Backup", "Truck.mdb")));
 
 				int before = ColorCount(db);
 				new ColorsData(db.ConnectionString).Insert("C1", "0001", "红色", "", "admin", DateTime.Now);
 				Assert.Equal(before + 1, ColorCount(db));
 
-				FormDriver.Press(new frmLoadLocal(main, Admin()), 0);
+				FormDriver.Press(FormDriver.Open(new frmLoadLocal(main, assist)), 0);
 				Assert.Equal(before, ColorCount(db));
 				Assert.Equal("恢复数据完毕", driver.LastMessage);
 			}
@@ -92,7 +85,8 @@ namespace Bralatia.Truck.Tests
 				ds.Tables["GasItems"].Rows.Add(row);
 				Assert.DoesNotContain("失败", gasItems.UpdateGasItems(ds));
 
-				FormDriver.Press(new frmSystemInitial(new frmMain(Admin()), Admin()), 5);
+				Assist assist = FormDriver.Admin();
+				FormDriver.Press(FormDriver.Open(new frmSystemInitial(FormDriver.Main(assist), assist)), 5);
 				Assert.Equal(0, gasItems.GetGasItems("0001").Tables["GasItems"].Rows.Count);
 			}
 		}
@@ -105,7 +99,8 @@ namespace Bralatia.Truck.Tests
 			{
 				string file = Path.Combine(db.Root, "Files", "OrderCode.dll");
 				File.WriteAllText(file, "");
-				frmSoftwareRegister register = new frmSoftwareRegister(new frmMain(Admin()), Admin());
+				Assist assist = FormDriver.Admin();
+				frmSoftwareRegister register = FormDriver.Open(new frmSoftwareRegister(FormDriver.Main(assist), assist));
 				foreach (string box in new string[] { "txtOrder1", "txtOrder2", "txtOrder3", "txtOrder4" })
 					((TextBox)FormDriver.Field(register, box)).Text = "ABCD";
 				FormDriver.Call(register, "btnOk_Click", null, EventArgs.Empty);
@@ -120,14 +115,14 @@ namespace Bralatia.Truck.Tests
 			using (new TestDatabase())
 			using (FormDriver driver = new FormDriver())
 			{
-				frmSystemSet set = new frmSystemSet(new frmMain(Admin()), Admin());
-				set.Show();
+				Assist assist = FormDriver.Admin();
+				frmSystemSet set = FormDriver.Open(new frmSystemSet(FormDriver.Main(assist), assist));
 				((CheckBox)FormDriver.Field(set, "chkCompanyIsTip")).Checked = true;
 				FormDriver.Press(set, 6);
 				Assert.DoesNotContain("失败", driver.LastMessage);
 
 				frmLogin login;
-				Assert.True(Login("0001", "admin", "123456", driver, out login).CompanyIsTip);
+				Assert.True(Login("0001", "admin", "123456", driver, out login).CompanyIsTip, string.Join("|", driver.Messages));
 			}
 		}
 	}

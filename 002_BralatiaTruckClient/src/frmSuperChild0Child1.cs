@@ -89,6 +89,8 @@ namespace Bralatia.Truck.Client
 			// 
 			this.pn.Name = "pn";
 			this.pn.Size = new System.Drawing.Size(0, 0);
+			// 表格不用：隐藏，Mono 不会把焦点放到看不见的表格上（离开时出错）
+			this.pn.Visible = false;
 			// 
 			// il
 			// 

@@ -117,6 +117,7 @@ namespace Bralatia.Truck.Client
 			this.pn.Location = new System.Drawing.Point(8, 40);
 			this.pn.Name = "pn";
 			this.pn.Size = new System.Drawing.Size(0, 0);
+			this.pn.Visible = false;
 			// 
 			// gbSetInfo
 			// 
