@@ -177,7 +177,8 @@ namespace Bralatia.Truck.Client
             {
                 if (e.Column.ColumnName=="RoleId")
                 {
-                    if (e.Row.RowState==DataRowState.Added || e.Row.RowState==DataRowState.Modified)
+                    // 新增按钮给新行（尚未加入表，Detached）设编号时同样只检查是否唯一
+                    if (e.Row.RowState==DataRowState.Added || e.Row.RowState==DataRowState.Modified || e.Row.RowState==DataRowState.Detached)
                     {
                         if (!CheckPrimaryKey(roles,"Roles","RoleId",e.Row["RoleId"].ToString()))
                         {
