@@ -120,6 +120,11 @@ namespace Bralatia.Truck.Tests
 				((CheckBox)FormDriver.Field(set, "chkCompanyIsTip")).Checked = true;
 				FormDriver.Press(set, 6);
 				Assert.DoesNotContain("失败", driver.LastMessage);
+				// 保存之后退出不再询问是否保存
+				int count = driver.Messages.Count;
+				FormDriver.Press(set, 9);
+				Assert.Equal(count, driver.Messages.Count);
+				Assert.True(set.IsDisposed);
 
 				frmLogin login;
 				Assert.True(Login("0001", "admin", "123456", driver, out login).CompanyIsTip, string.Join("|", driver.Messages));

@@ -227,6 +227,11 @@ namespace Bralatia.Truck.Client
 					if (bm.Position != -1 && Convert.ToString(b.Control.GetType().GetProperty(b.PropertyName).GetValue(b.Control,null)) != Convert.ToString(((DataRowView)bm.Current)[b.BindingMemberInfo.BindingField]))
 						b.WriteValue();
 				iBindingContext[iDataSet,iTableName].EndCurrentEdit();
+				// Mono 的绑定在焦点变化时也写回没有改的值，行就成了 Modified；值都没变的行不算修改
+				foreach (DataTable table in iDataSet.Tables)
+					foreach (DataRow row in table.Rows)
+						if (row.RowState == DataRowState.Modified && !IsRowValueChanged(row))
+							row.AcceptChanges();
 				return iDataSet.HasChanges();
 			}
 			catch(Exception exc)
@@ -234,6 +239,17 @@ namespace Bralatia.Truck.Client
 				MessageBox.Show(exc.Message,"错误",MessageBoxButtons.OK,MessageBoxIcon.Error);
 				return false;
 			}
+		}
+
+		/// <summary>
+		/// 行中是否有值与原值不同
+		/// </summary>
+		private static bool IsRowValueChanged(DataRow iRow)
+		{
+			foreach (DataColumn column in iRow.Table.Columns)
+				if (!object.Equals(iRow[column, DataRowVersion.Original], iRow[column]))
+					return true;
+			return false;
 		}
 
 		/// <summary>
