@@ -276,7 +276,10 @@ namespace Bralatia.Truck.Client
 							newRow["AreaParentId"]=Assist.AreaParentId;
 							newRow["Operator"]=assist.EmployeeId;
 							newRow["OperationTime"]=DateTime.Now;
+							// Mono 的 DataGrid 在绑定时新增空表的第一行会出错，新增时先解除绑定
+							dg.DataSource=null;
 							areas.Tables["Areas"].Rows.Add(newRow);
+							dg.DataSource=dv;
 						}
 						Assist.AreaId="";Assist.AreaName="";Assist.AreaParentId="";
 						// Re-sorting by code places the new row next to its parent in the grid.
@@ -379,7 +382,10 @@ namespace Bralatia.Truck.Client
 							newRow["AreaParentId"]=Assist.AreaParentId;
 							newRow["Operator"]=assist.EmployeeId;
 							newRow["OperationTime"]=DateTime.Now;
+							// Mono 的 DataGrid 在绑定时新增空表的第一行会出错，新增时先解除绑定
+							dg.DataSource=null;
 							areas.Tables["Areas"].Rows.Add(newRow);
+							dg.DataSource=dv;
 						}
 						Assist.AreaId="";Assist.AreaName="";Assist.AreaParentId="";
 						dv.Sort="AreaId";

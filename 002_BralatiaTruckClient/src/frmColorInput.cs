@@ -270,7 +270,10 @@ namespace Bralatia.Truck.Client
 						myRow["CompanyId"]=this.assist.CompanyId;
 						myRow["Operator"]=this.assist.EmployeeId;
 						myRow["OperationTime"]=System.DateTime.Now;
+						// Mono 的 DataGrid 在绑定时新增空表的第一行会出错，新增时先解除绑定
+						dg.DataSource = null;
 						colors.Tables["Colors"].Rows.Add(myRow);
+						dg.DataSource = this.dv;
 						//刷新dataGrid
 						dg.Refresh();
 						// The new row is appended, so it becomes the last undeleted row. Column 1

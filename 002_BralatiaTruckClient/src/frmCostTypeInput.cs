@@ -354,7 +354,10 @@ namespace Bralatia.Truck.Client
 						dr["CompanyId"]=assist.CompanyId; 
 						dr["Operator"]=assist.EmployeeId; 
 						dr["OperationTime"]=DateTime.Now; 
+						// Mono 的 DataGrid 在绑定时新增空表的第一行会出错，新增时先解除绑定
+						dg.DataSource=null;
 						costTypes.Tables["CostTypes"].Rows.Add(dr); 
+						dg.DataSource=dv;
 
 						dg.Refresh(); 
 						// The cursor is put on column 1, the name, because the id has already been

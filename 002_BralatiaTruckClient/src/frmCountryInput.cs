@@ -233,7 +233,10 @@ namespace Bralatia.Truck.Client
 						dr["CompanyId"] = assist.CompanyId;
 						dr["Operator"] = assist.EmployeeId;
 						dr["OperationTime"] = System.DateTime.Now;
+						// Mono 的 DataGrid 在绑定时新增空表的第一行会出错，新增时先解除绑定
+						dg.DataSource = null;
 						countrys.Tables["Countrys"].Rows.Add(dr);
+						dg.DataSource = dv;
 						dg.Refresh();
 						// Moves to the new last row and to column 1, the name, because column 0 is
 						// hidden and read-only.

@@ -261,7 +261,10 @@ namespace Bralatia.Truck.Client
                         newDr["CompanyId"] = assist.CompanyId;
 						newDr["Operator"] = assist.EmployeeId;
 						newDr["OperationTime"] = System.DateTime.Now;
+						// Mono 的 DataGrid 在绑定时新增空表的第一行会出错，新增时先解除绑定
+						dg.DataSource = null;
 						diplomas.Tables["Diplomas"].Rows.Add(newDr);
+						dg.DataSource = dv;
 						dg.Refresh();
                         // Selects the new row in column 1 (name), because column 0 is the hidden
                         // id.

@@ -304,7 +304,10 @@ namespace Bralatia.Truck.Client
 						drnew["CompanyId"]=assist.CompanyId;
 						drnew["Operator"]=assist.EmployeeId;
 						drnew["OperationTime"]=DateTime.Now;
+						// Mono 的 DataGrid 在绑定时新增空表的第一行会出错，新增时先解除绑定
+						dg.DataSource=null;
 						gasStations.Tables["GasStations"].Rows.Add(drnew);
+						dg.DataSource=dv;
 						dg.Refresh();
 						dg.CurrentCell=new DataGridCell(this.CountUnDeletedRecord(gasStations,"GasStations")-1,1);
 						this.txtNavigation.Text=this.UpdateNavigator(dg.CurrentCell.RowNumber+1,this.CountUnDeletedRecord(gasStations,"GasStations"),"个加油站点");	

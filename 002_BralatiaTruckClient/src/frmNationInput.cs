@@ -287,7 +287,10 @@ namespace Bralatia.Truck.Client
 						dr["Operator"]=assist.EmployeeId;
 						dr["OperationTime"]=DateTime.Now;
 
+						// Mono 的 DataGrid 在绑定时新增空表的第一行会出错，新增时先解除绑定
+						this.dg.DataSource=null;
 						this.nations.Tables["Nations"].Rows.Add(dr);
+						this.dg.DataSource=this.dv;
 						dg.Refresh();
 						// Lands on the new last row, column 1 (name), since column 0 is hidden.
 						dg.CurrentCell = new DataGridCell(this.CountUnDeletedRecord(this.nations,"Nations")-1 ,1);

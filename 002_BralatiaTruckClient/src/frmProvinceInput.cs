@@ -315,7 +315,10 @@ namespace Bralatia.Truck.Client
 						dr["CompanyId"]=this.assist.CompanyId;
 						dr["Operator"]=this.assist.EmployeeId;
 						dr["OperationTime"]=System.DateTime.Now;
+						// Mono 的 DataGrid 在绑定时新增空表的第一行会出错，新增时先解除绑定
+						this.dg.DataSource=null;
 						this.provinces.Tables["Provinces"].Rows.Add(dr);
+						this.dg.DataSource=dv;
 						this.dg.Refresh();
 						// Selects the new last row at column 1 so the user types the name straight
 						// away.

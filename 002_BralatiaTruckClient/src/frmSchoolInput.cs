@@ -273,7 +273,10 @@ namespace Bralatia.Truck.Client
 						myRow["CompanyId"]=assist.CompanyId;
 						myRow["Operator"]=assist.EmployeeId;
 						myRow["OperationTime"]=System.DateTime.Now;
+						// Mono 的 DataGrid 在绑定时新增空表的第一行会出错，新增时先解除绑定
+						dg.DataSource=null;
 						schools.Tables["Schools"].Rows.Add(myRow);
+						dg.DataSource=dv;
 						dg.Refresh();
 						// Column 1 puts the cursor on the name, because column 0 is hidden.
 						dg.CurrentCell = new DataGridCell(this.CountUnDeletedRecord(schools,"Schools")-1,1);

@@ -370,7 +370,10 @@ namespace Bralatia.Truck.Client
 						newRow["CompanyId"] = assist.CompanyId;
 						newRow["Operator"] = assist.EmployeeId;
 						newRow["OperationTime"] = DateTime.Now;
+						// Mono 的 DataGrid 在绑定时新增空表的第一行会出错，新增时先解除绑定
+						dg.DataSource = null;
 						subjects.Tables["Subjects"].Rows.Add(newRow);   //把新行添加到DataSet
+						dg.DataSource = dv;
 						dg.Refresh();
 						// Column 1 is chosen because column 0, the key, is hidden and read-only.
 						dg.CurrentCell = new DataGridCell(CountUnDeletedRecord(subjects,"Subjects")-1,1);

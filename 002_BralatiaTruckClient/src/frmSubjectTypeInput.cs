@@ -268,7 +268,10 @@ namespace Bralatia.Truck.Client
                         newRow["CompanyId"] = assist.CompanyId;
                         newRow["Operator"] = assist.EmployeeId;
                         newRow["OperationTime"] = DateTime.Now;
+                        // Mono 的 DataGrid 在绑定时新增空表的第一行会出错，新增时先解除绑定
+                        dg.DataSource = null;
                         subjectTypes.Tables["SubjectTypes"].Rows.Add(newRow);
+                        dg.DataSource = dv;
                         dg.Refresh();
                         // Column 1 is the name column, since column 0 is hidden.
                         dg.CurrentCell = new DataGridCell(CountUnDeletedRecord(subjectTypes , "SubjectTypes") - 1 , 1);

@@ -286,7 +286,10 @@ namespace Bralatia.Truck.Client
 						dr["CompanyId"] = assist.CompanyId;
 						dr["Operator"] = assist.EmployeeId;
 						dr["OperationTime"] = System.DateTime.Now;
+						// Mono 的 DataGrid 在绑定时新增空表的第一行会出错，新增时先解除绑定
+						dg.DataSource = null;
 						truckCheckTypes.Tables["TruckCheckTypes"].Rows.Add(dr);
+						dg.DataSource = dv;
 						dg.Refresh();
 						// Column 1 is the name, so the cursor lands where the user types first.
 						dg.CurrentCell = new DataGridCell(CountUnDeletedRecord(truckCheckTypes,"TruckCheckTypes")-1,1);

@@ -265,7 +265,10 @@ namespace Bralatia.Truck.Client
 						Dr["CompanyId"]=assist.CompanyId;
 						Dr["Operator"]=assist.EmployeeId;
 						Dr["OperationTime"]=DateTime.Now;
+						// Mono 的 DataGrid 在绑定时新增空表的第一行会出错，新增时先解除绑定
+						dg.DataSource=null;
 						truckUseTypes.Tables["TruckUseTypes"].Rows.Add(Dr);
+						dg.DataSource=dv;
 						dg.Refresh();
 						// Column 1 is the name column, since column 0 is the hidden id.
 						dg.CurrentCell=new DataGridCell(CountUnDeletedRecord(truckUseTypes,"TruckUseTypes")-1,1);
