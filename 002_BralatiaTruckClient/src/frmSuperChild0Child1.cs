@@ -89,6 +89,7 @@ namespace Bralatia.Truck.Client
 			// 
 			this.pn.Name = "pn";
 			this.pn.Size = new System.Drawing.Size(0, 0);
+			this.pn.Visible = false;
 			// 
 			// il
 			// 
