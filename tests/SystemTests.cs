@@ -92,6 +92,23 @@ namespace Bralatia.Truck.Tests
 		}
 
 		[Fact]
+		public void ExitSavesTheBackgroundAndAsksOnce()
+		{
+			using (TestDatabase db = new TestDatabase())
+			using (FormDriver driver = new FormDriver())
+			{
+				Assist assist = FormDriver.Admin();
+				frmMain main = FormDriver.Main(assist);
+				assist.BackgroundImageUrl = @"..\..\Images\清风.树(800_600).jpg";
+				FormDriver.Call(main, "menuItemBasicExit_Click", null, EventArgs.Empty);
+				Assert.Equal(new string[] { "你是否真的要退出本系统？" }, driver.Messages.ToArray());
+				Assert.True(main.IsDisposed || !main.Visible);
+				DataRow row = new EmployeesData(db.ConnectionString).GetEmployeesInitial("admin", "0001").Tables["view_Employees_Companys"].Rows[0];
+				Assert.Equal(assist.BackgroundImageUrl, row["EmployeeBackground"]);
+			}
+		}
+
+		[Fact]
 		public void WrongSerialLeavesTheRegistrationFileUntouched()
 		{
 			using (TestDatabase db = new TestDatabase())

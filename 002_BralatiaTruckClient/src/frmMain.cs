@@ -155,6 +155,7 @@ namespace Bralatia.Truck.Client {
 		private MenuItem menuItemSystemInitial;
 		private MenuItem menuItemHelpTVOupdate;
 		private Bralatia.Truck.Business.Employees employee =new Bralatia.Truck.Business.Employees();  //员工类
+		private bool isExit = false;  //已确认退出，Application.Exit 再次关闭主窗体时不再询问
 		/// <summary>
 		/// assist holds the session (operator, company, permissions, background) and is shared with
 		/// every child window opened from here.
@@ -1304,6 +1305,8 @@ namespace Bralatia.Truck.Client {
 			this.ClientSize = new System.Drawing.Size(696, 203);
 			this.ContextMenu = this.cm;
 			this.ControlBox = true;
+			// 可调整大小的边框，Mono 才能按 WindowState 把主窗体最大化（固定边框的窗体不能最大化）
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Sizable;
 			this.IsMdiContainer = true;
 			this.MaximizeBox = true;
 			this.Menu = this.mm;
@@ -1321,6 +1324,8 @@ namespace Bralatia.Truck.Client {
 		/// background and exits the application; Cancel keeps the window open.
 		/// </summary>
 		private void frmMain_Closing(object sender, System.ComponentModel.CancelEventArgs e) {
+			if (isExit)
+				return;
 			//询问是否退出系统
 			if (MessageBox.Show("你是否真的要退出本系统？","提示",MessageBoxButtons.OKCancel,MessageBoxIcon.Question) == DialogResult.OK) {
 				// The background URL is saved before exit. A save failure, whether reported or
@@ -1343,6 +1348,7 @@ namespace Bralatia.Truck.Client {
 				}
 				finally {
 					//关闭当前应用程序
+					isExit = true;
 					Application.Exit();
 				}
 			}
@@ -1427,7 +1433,7 @@ namespace Bralatia.Truck.Client {
 		}
 		/// <summary>
 		/// Same confirm, save and exit sequence as frmMain_Closing. Application.Exit closes the
-		/// forms, and that raises frmMain_Closing, which can ask the question a second time.
+		/// forms, and that raises frmMain_Closing, which then closes without asking again.
 		/// </summary>
 		private void menuItemBasicExit_Click(object sender, System.EventArgs e) {
 			//询问是否退出系统
@@ -1448,6 +1454,7 @@ namespace Bralatia.Truck.Client {
 				}
 				finally {
 					//关闭当前应用程序
+					isExit = true;
 					Application.Exit();
 				}
 			}

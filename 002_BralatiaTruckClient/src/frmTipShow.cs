@@ -138,6 +138,8 @@ namespace Bralatia.Truck.Client
 
 		private void frmTipShow_Load(object sender, System.EventArgs e)
 		{
+			// 主窗体随后还要显示公司信息窗口；等它显示完再把提示窗体提到最前面
+			this.BeginInvoke(new MethodInvoker(this.BringToFront));
 			// 提示文件先在当前目录下找，再到上两级目录找
 			string strUrl = File.Exists(@"Files\Tips.xml") ? @"Files\Tips.xml" : @"..\..\Files\Tips.xml";
 			tips = new Tips(strUrl).GetTips();
