@@ -541,6 +541,14 @@ namespace Bralatia.Truck.Client
 			}
 		}
 
+		//表格只在有加油单时绑定：Mono 的表格绑定过空表以后不能再改变当前行
+		private void BindGrid()
+		{
+			this.dg.DataSource=null;
+			if(CountUnDeletedRecord(gasItems,"GasItems")!=0)
+				this.dg.DataSource=dv;
+		}
+
 		//检查每张加油单都有车牌号码
 		private bool CheckGasItems()
 		{
@@ -612,7 +620,7 @@ namespace Bralatia.Truck.Client
 			this.dv=new DataView(gasItems.Tables["GasItems"]);
 			// 新行只能由新增按钮产生
 			this.dv.AllowNew=false;
-			this.dg.DataSource=dv;
+			BindGrid();
 			// 查询按钮反激活，重查后才能再查询
 			EnableButtonSearch(this.tb);
 			this.tb.Buttons[0].Enabled=false;
@@ -646,7 +654,7 @@ namespace Bralatia.Truck.Client
 						ClearText();
 						this.txtNavigation.Text="";
 						gasItems.Clear();
-						this.dg.Refresh();
+						BindGrid();
 						UnableButtonSearch(this.tb);
 						this.tb.Buttons[0].Enabled=true;	
 					}
@@ -732,7 +740,7 @@ namespace Bralatia.Truck.Client
 						drNew["OperationTime"]=DateTime.Now;
 						gasItems.Tables["GasItems"].Rows.Add(drNew);
 						EnableButton(this.tb);
-						this.dg.Refresh();
+						BindGrid();
 						this.dg.CurrentCell=new DataGridCell(CountUnDeletedRecord(gasItems,"GasItems")-1,1);
 						this.txtNavigation.Text=UpdateNavigator(dg.CurrentCell.RowNumber+1,CountUnDeletedRecord(gasItems,"GasItems"),"张加油单");
 					}
@@ -749,6 +757,7 @@ namespace Bralatia.Truck.Client
 						if(row!=null)
 						{
 							row.Delete();
+							BindGrid();
 							this.txtNavigation.Text=UpdateNavigator(dg.CurrentCell.RowNumber+1,CountUnDeletedRecord(gasItems,"GasItems"),"张加油单");
 						}
 					}
@@ -770,7 +779,7 @@ namespace Bralatia.Truck.Client
 						{
 							// 新增的加油单去掉，删除和修改的恢复
 							gasItems.RejectChanges();
-							this.dg.Refresh();
+							BindGrid();
 							this.txtNavigation.Text=UpdateNavigator(CountUnDeletedRecord(gasItems,"GasItems")==0?0:1,CountUnDeletedRecord(gasItems,"GasItems"),"张加油单");
 						}
 					}

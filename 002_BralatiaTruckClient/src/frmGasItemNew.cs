@@ -155,7 +155,7 @@ namespace Bralatia.Truck.Client
 				this.dv=new DataView(gasItems.Tables["GasItems"]);
 				// 新行只能由新增按钮产生
 				this.dv.AllowNew=false;
-				this.dg.DataSource=dv;
+				BindGrid();
 				this.txtNavigation.Text=UpdateNavigator(0,0,"张加油单");
 			}
 		}
@@ -276,6 +276,14 @@ namespace Bralatia.Truck.Client
 			return this.gasItems.Tables["GasItems"].Rows[position];
 		}
 
+		//表格只在有加油单时绑定：Mono 的表格绑定过空表以后不能再改变当前行
+		private void BindGrid()
+		{
+			this.dg.DataSource=null;
+			if(CountUnDeletedRecord(gasItems,"GasItems")!=0)
+				this.dg.DataSource=dv;
+		}
+
 		//检查每张加油单都有车牌号码
 		private bool CheckGasItems()
 		{
@@ -386,7 +394,7 @@ namespace Bralatia.Truck.Client
 						drNew["Operator"]=assist.EmployeeId;
 						drNew["OperationTime"]=DateTime.Now;
 						gasItems.Tables["GasItems"].Rows.Add(drNew);
-						this.dg.Refresh();
+						BindGrid();
 						this.dg.CurrentCell=new DataGridCell(CountUnDeletedRecord(gasItems,"GasItems")-1,1);
 						this.txtNavigation.Text=UpdateNavigator(dg.CurrentCell.RowNumber+1,CountUnDeletedRecord(gasItems,"GasItems"),"张加油单");
 					}
@@ -408,7 +416,7 @@ namespace Bralatia.Truck.Client
 						{
 							// 未保存的新加油单全部放弃
 							gasItems.RejectChanges();
-							this.dg.Refresh();
+							BindGrid();
 							this.txtNavigation.Text=UpdateNavigator(CountUnDeletedRecord(gasItems,"GasItems")==0?0:1,CountUnDeletedRecord(gasItems,"GasItems"),"张加油单");
 						}
 					}

@@ -272,8 +272,8 @@ namespace Bralatia.Truck.Client
 				{
 					int rowNumber = dg.CurrentCell.RowNumber;
 					int columnNumber = dg.CurrentCell.ColumnNumber;
-					//移动cell（Mono 的 DataGrid 没有行时移动会出错）
-					if (dg.BindingContext[dg.DataSource,dg.DataMember].Count > 0)
+					//移动cell（Mono 的 DataGrid 没有行时移动会出错；没有绑定时也没有行）
+					if (dg.DataSource != null && dg.BindingContext[dg.DataSource,dg.DataMember].Count > 0)
 					{
 						dg.CurrentCell = new DataGridCell(-1,-1);
 						// Moving the current cell off the grid and back makes the DataGrid commit the

@@ -564,6 +564,14 @@ namespace Bralatia.Truck.Client
 			}
 		}
 
+		//表格只在有费用单时绑定：Mono 的表格绑定过空表以后不能再改变当前行
+		private void BindGrid()
+		{
+			this.dg.DataSource=null;
+			if(CountUnDeletedRecord(truckCostItems,"TruckCostItems")!=0)
+				this.dg.DataSource=dv;
+		}
+
 		//检查每张费用单都有车牌号码和费用编号
 		private bool CheckTruckCostItems()
 		{
@@ -640,7 +648,7 @@ namespace Bralatia.Truck.Client
 			this.dv=new DataView(truckCostItems.Tables["TruckCostItems"]);
 			// 新行只能由新增按钮产生
 			this.dv.AllowNew=false;
-			this.dg.DataSource=dv;
+			BindGrid();
 			// 查询按钮反激活，重查后才能再查询
 			EnableButtonSearch(this.tb);
 			this.tb.Buttons[0].Enabled=false;
@@ -674,7 +682,7 @@ namespace Bralatia.Truck.Client
 						ClearText();
 						this.txtNavigation.Text="";
 						truckCostItems.Clear();
-						this.dg.Refresh();
+						BindGrid();
 						UnableButtonSearch(this.tb);
 						this.tb.Buttons[0].Enabled=true;	
 					}
@@ -755,7 +763,7 @@ namespace Bralatia.Truck.Client
 						drNew["OperationTime"]=DateTime.Now;
 						truckCostItems.Tables["TruckCostItems"].Rows.Add(drNew);
 						EnableButton(this.tb);
-						this.dg.Refresh();
+						BindGrid();
 						this.dg.CurrentCell=new DataGridCell(CountUnDeletedRecord(truckCostItems,"TruckCostItems")-1,1);
 						this.txtNavigation.Text=UpdateNavigator(dg.CurrentCell.RowNumber+1,CountUnDeletedRecord(truckCostItems,"TruckCostItems"),"张费用单");
 					}
@@ -772,6 +780,7 @@ namespace Bralatia.Truck.Client
 						if(row!=null)
 						{
 							row.Delete();
+							BindGrid();
 							this.txtNavigation.Text=UpdateNavigator(dg.CurrentCell.RowNumber+1,CountUnDeletedRecord(truckCostItems,"TruckCostItems"),"张费用单");
 						}
 					}
@@ -793,7 +802,7 @@ namespace Bralatia.Truck.Client
 						{
 							// 新增的费用单去掉，删除和修改的恢复
 							truckCostItems.RejectChanges();
-							this.dg.Refresh();
+							BindGrid();
 							this.txtNavigation.Text=UpdateNavigator(CountUnDeletedRecord(truckCostItems,"TruckCostItems")==0?0:1,CountUnDeletedRecord(truckCostItems,"TruckCostItems"),"张费用单");
 						}
 					}

@@ -155,7 +155,7 @@ namespace Bralatia.Truck.Client
 				this.dv=new DataView(truckCostItems.Tables["TruckCostItems"]);
 				// 新行只能由新增按钮产生
 				this.dv.AllowNew=false;
-				this.dg.DataSource=dv;
+				BindGrid();
 				this.txtNavigation.Text=UpdateNavigator(0,0,"张费用单");
 			}
 		}
@@ -242,6 +242,14 @@ namespace Bralatia.Truck.Client
 			if(position==-1)
 				return null;
 			return this.truckCostItems.Tables["TruckCostItems"].Rows[position];
+		}
+
+		//表格只在有费用单时绑定：Mono 的表格绑定过空表以后不能再改变当前行
+		private void BindGrid()
+		{
+			this.dg.DataSource=null;
+			if(CountUnDeletedRecord(truckCostItems,"TruckCostItems")!=0)
+				this.dg.DataSource=dv;
 		}
 
 		//检查每张费用单都有车牌号码和费用编号
@@ -355,7 +363,7 @@ namespace Bralatia.Truck.Client
 						drNew["Operator"]=assist.EmployeeId;
 						drNew["OperationTime"]=DateTime.Now;
 						truckCostItems.Tables["TruckCostItems"].Rows.Add(drNew);
-						this.dg.Refresh();
+						BindGrid();
 						this.dg.CurrentCell=new DataGridCell(CountUnDeletedRecord(truckCostItems,"TruckCostItems")-1,1);
 						this.txtNavigation.Text=UpdateNavigator(dg.CurrentCell.RowNumber+1,CountUnDeletedRecord(truckCostItems,"TruckCostItems"),"张费用单");
 					}
@@ -377,7 +385,7 @@ namespace Bralatia.Truck.Client
 						{
 							// 未保存的新费用单全部放弃
 							truckCostItems.RejectChanges();
-							this.dg.Refresh();
+							BindGrid();
 							this.txtNavigation.Text=UpdateNavigator(CountUnDeletedRecord(truckCostItems,"TruckCostItems")==0?0:1,CountUnDeletedRecord(truckCostItems,"TruckCostItems"),"张费用单");
 						}
 					}

@@ -521,6 +521,14 @@ namespace Bralatia.Truck.Client
 			}
 		}
 
+		//表格只在有维修单时绑定：Mono 的表格绑定过空表以后不能再改变当前行
+		private void BindGrid()
+		{
+			this.dg.DataSource=null;
+			if(CountUnDeletedRecord(truckRepairItems,"TruckRepairItems")!=0)
+				this.dg.DataSource=dv;
+		}
+
 		//检查每张维修单都有车牌号码
 		private bool CheckTruckRepairItems()
 		{
@@ -592,7 +600,7 @@ namespace Bralatia.Truck.Client
 			this.dv=new DataView(truckRepairItems.Tables["TruckRepairItems"]);
 			// 新行只能由新增按钮产生
 			this.dv.AllowNew=false;
-			this.dg.DataSource=dv;
+			BindGrid();
 			// 查询按钮反激活，重查后才能再查询
 			EnableButtonSearch(this.tb);
 			this.tb.Buttons[0].Enabled=false;
@@ -626,7 +634,7 @@ namespace Bralatia.Truck.Client
 						ClearText();
 						this.txtNavigation.Text="";
 						truckRepairItems.Clear();
-						this.dg.Refresh();
+						BindGrid();
 						UnableButtonSearch(this.tb);
 						this.tb.Buttons[0].Enabled=true;	
 					}
@@ -711,7 +719,7 @@ namespace Bralatia.Truck.Client
 						drNew["OperationTime"]=DateTime.Now;
 						truckRepairItems.Tables["TruckRepairItems"].Rows.Add(drNew);
 						EnableButton(this.tb);
-						this.dg.Refresh();
+						BindGrid();
 						this.dg.CurrentCell=new DataGridCell(CountUnDeletedRecord(truckRepairItems,"TruckRepairItems")-1,1);
 						this.txtNavigation.Text=UpdateNavigator(dg.CurrentCell.RowNumber+1,CountUnDeletedRecord(truckRepairItems,"TruckRepairItems"),"张维修单");
 					}
@@ -728,6 +736,7 @@ namespace Bralatia.Truck.Client
 						if(row!=null)
 						{
 							row.Delete();
+							BindGrid();
 							this.txtNavigation.Text=UpdateNavigator(dg.CurrentCell.RowNumber+1,CountUnDeletedRecord(truckRepairItems,"TruckRepairItems"),"张维修单");
 						}
 					}
@@ -749,7 +758,7 @@ namespace Bralatia.Truck.Client
 						{
 							// 新增的维修单去掉，删除和修改的恢复
 							truckRepairItems.RejectChanges();
-							this.dg.Refresh();
+							BindGrid();
 							this.txtNavigation.Text=UpdateNavigator(CountUnDeletedRecord(truckRepairItems,"TruckRepairItems")==0?0:1,CountUnDeletedRecord(truckRepairItems,"TruckRepairItems"),"张维修单");
 						}
 					}

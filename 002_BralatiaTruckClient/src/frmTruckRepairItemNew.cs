@@ -141,7 +141,7 @@ namespace Bralatia.Truck.Client
 				this.dv=new DataView(truckRepairItems.Tables["TruckRepairItems"]);
 				// 新行只能由新增按钮产生
 				this.dv.AllowNew=false;
-				this.dg.DataSource=dv;
+				BindGrid();
 				this.txtNavigation.Text=UpdateNavigator(0,0,"张维修单");
 			}
 		}
@@ -253,6 +253,14 @@ namespace Bralatia.Truck.Client
 			return this.truckRepairItems.Tables["TruckRepairItems"].Rows[position];
 		}
 
+		//表格只在有维修单时绑定：Mono 的表格绑定过空表以后不能再改变当前行
+		private void BindGrid()
+		{
+			this.dg.DataSource=null;
+			if(CountUnDeletedRecord(truckRepairItems,"TruckRepairItems")!=0)
+				this.dg.DataSource=dv;
+		}
+
 		//检查每张维修单都有车牌号码
 		private bool CheckTruckRepairItems()
 		{
@@ -340,7 +348,7 @@ namespace Bralatia.Truck.Client
 						drNew["Operator"]=assist.EmployeeId;
 						drNew["OperationTime"]=DateTime.Now;
 						truckRepairItems.Tables["TruckRepairItems"].Rows.Add(drNew);
-						this.dg.Refresh();
+						BindGrid();
 						this.dg.CurrentCell=new DataGridCell(CountUnDeletedRecord(truckRepairItems,"TruckRepairItems")-1,1);
 						this.txtNavigation.Text=UpdateNavigator(dg.CurrentCell.RowNumber+1,CountUnDeletedRecord(truckRepairItems,"TruckRepairItems"),"张维修单");
 					}
@@ -362,7 +370,7 @@ namespace Bralatia.Truck.Client
 						{
 							// 未保存的新维修单全部放弃
 							truckRepairItems.RejectChanges();
-							this.dg.Refresh();
+							BindGrid();
 							this.txtNavigation.Text=UpdateNavigator(CountUnDeletedRecord(truckRepairItems,"TruckRepairItems")==0?0:1,CountUnDeletedRecord(truckRepairItems,"TruckRepairItems"),"张维修单");
 						}
 					}

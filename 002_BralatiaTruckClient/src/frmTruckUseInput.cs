@@ -396,7 +396,7 @@ namespace Bralatia.Truck.Client
 			// btnDriverSearch1
 			// 
 			this.btnDriverSearch1.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-			this.btnDriverSearch1.Location = new System.Drawing.Point(216, 479);
+			this.btnDriverSearch1.Location = new System.Drawing.Point(112, 479);
 			this.btnDriverSearch1.Name = "btnDriverSearch1";
 			this.btnDriverSearch1.Size = new System.Drawing.Size(96, 23);
 			this.btnDriverSearch1.TabIndex = 213;
@@ -407,7 +407,7 @@ namespace Bralatia.Truck.Client
 			// btnDepartmentSearch1
 			// 
 			this.btnDepartmentSearch1.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-			this.btnDepartmentSearch1.Location = new System.Drawing.Point(320, 479);
+			this.btnDepartmentSearch1.Location = new System.Drawing.Point(216, 479);
 			this.btnDepartmentSearch1.Name = "btnDepartmentSearch1";
 			this.btnDepartmentSearch1.Size = new System.Drawing.Size(96, 23);
 			this.btnDepartmentSearch1.TabIndex = 214;
@@ -418,7 +418,7 @@ namespace Bralatia.Truck.Client
 			// btnTruckUseTypeSearch1
 			// 
 			this.btnTruckUseTypeSearch1.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-			this.btnTruckUseTypeSearch1.Location = new System.Drawing.Point(424, 479);
+			this.btnTruckUseTypeSearch1.Location = new System.Drawing.Point(320, 479);
 			this.btnTruckUseTypeSearch1.Name = "btnTruckUseTypeSearch1";
 			this.btnTruckUseTypeSearch1.Size = new System.Drawing.Size(96, 23);
 			this.btnTruckUseTypeSearch1.TabIndex = 215;
@@ -429,7 +429,7 @@ namespace Bralatia.Truck.Client
 			// btnAreaSearch1
 			// 
 			this.btnAreaSearch1.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-			this.btnAreaSearch1.Location = new System.Drawing.Point(528, 479);
+			this.btnAreaSearch1.Location = new System.Drawing.Point(424, 479);
 			this.btnAreaSearch1.Name = "btnAreaSearch1";
 			this.btnAreaSearch1.Size = new System.Drawing.Size(96, 23);
 			this.btnAreaSearch1.TabIndex = 216;
@@ -897,6 +897,14 @@ namespace Bralatia.Truck.Client
 			}
 		}
 
+		//表格只在有出车单时绑定：Mono 的表格绑定过空表以后不能再改变当前行
+		private void BindGrid()
+		{
+			this.dg.DataSource=null;
+			if(CountUnDeletedRecord(truckUses,"TruckUses")!=0)
+				this.dg.DataSource=dv;
+		}
+
 		//检查每张出车单都有车牌号码
 		private bool CheckTruckUses()
 		{
@@ -968,7 +976,7 @@ namespace Bralatia.Truck.Client
 			this.dv=new DataView(truckUses.Tables["TruckUses"]);
 			// 新行只能由新增按钮产生
 			this.dv.AllowNew=false;
-			this.dg.DataSource=dv;
+			BindGrid();
 			// 查询按钮反激活，重查后才能再查询
 			EnableButtonSearch(this.tb);
 			this.tb.Buttons[0].Enabled=false;
@@ -1002,7 +1010,7 @@ namespace Bralatia.Truck.Client
 						ClearText();
 						this.txtNavigation.Text="";
 						truckUses.Clear();
-						this.dg.Refresh();
+						BindGrid();
 						UnableButtonSearch(this.tb);
 						this.tb.Buttons[0].Enabled=true;	
 					}
@@ -1089,7 +1097,7 @@ namespace Bralatia.Truck.Client
 						drNew["OperationTime"]=DateTime.Now;
 						truckUses.Tables["TruckUses"].Rows.Add(drNew);
 						EnableButton(this.tb);
-						this.dg.Refresh();
+						BindGrid();
 						this.dg.CurrentCell=new DataGridCell(CountUnDeletedRecord(truckUses,"TruckUses")-1,1);
 						this.txtNavigation.Text=UpdateNavigator(dg.CurrentCell.RowNumber+1,CountUnDeletedRecord(truckUses,"TruckUses"),"张出车单");
 					}
@@ -1106,6 +1114,7 @@ namespace Bralatia.Truck.Client
 						if(row!=null)
 						{
 							row.Delete();
+							BindGrid();
 							this.txtNavigation.Text=UpdateNavigator(dg.CurrentCell.RowNumber+1,CountUnDeletedRecord(truckUses,"TruckUses"),"张出车单");
 						}
 					}
@@ -1127,7 +1136,7 @@ namespace Bralatia.Truck.Client
 						{
 							// 新增的出车单去掉，删除和修改的恢复
 							truckUses.RejectChanges();
-							this.dg.Refresh();
+							BindGrid();
 							this.txtNavigation.Text=UpdateNavigator(CountUnDeletedRecord(truckUses,"TruckUses")==0?0:1,CountUnDeletedRecord(truckUses,"TruckUses"),"张出车单");
 						}
 					}

@@ -108,7 +108,7 @@ namespace Bralatia.Truck.Client
 			// btnDriverSearch
 			// 
 			this.btnDriverSearch.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-			this.btnDriverSearch.Location = new System.Drawing.Point(216, 479);
+			this.btnDriverSearch.Location = new System.Drawing.Point(112, 479);
 			this.btnDriverSearch.Name = "btnDriverSearch";
 			this.btnDriverSearch.Size = new System.Drawing.Size(96, 23);
 			this.btnDriverSearch.TabIndex = 63;
@@ -119,7 +119,7 @@ namespace Bralatia.Truck.Client
 			// btnDepartmentSearch
 			// 
 			this.btnDepartmentSearch.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-			this.btnDepartmentSearch.Location = new System.Drawing.Point(320, 479);
+			this.btnDepartmentSearch.Location = new System.Drawing.Point(216, 479);
 			this.btnDepartmentSearch.Name = "btnDepartmentSearch";
 			this.btnDepartmentSearch.Size = new System.Drawing.Size(96, 23);
 			this.btnDepartmentSearch.TabIndex = 64;
@@ -130,7 +130,7 @@ namespace Bralatia.Truck.Client
 			// btnTruckUseTypeSearch
 			// 
 			this.btnTruckUseTypeSearch.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-			this.btnTruckUseTypeSearch.Location = new System.Drawing.Point(424, 479);
+			this.btnTruckUseTypeSearch.Location = new System.Drawing.Point(320, 479);
 			this.btnTruckUseTypeSearch.Name = "btnTruckUseTypeSearch";
 			this.btnTruckUseTypeSearch.Size = new System.Drawing.Size(96, 23);
 			this.btnTruckUseTypeSearch.TabIndex = 65;
@@ -141,7 +141,7 @@ namespace Bralatia.Truck.Client
 			// btnAreaSearch
 			// 
 			this.btnAreaSearch.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-			this.btnAreaSearch.Location = new System.Drawing.Point(528, 479);
+			this.btnAreaSearch.Location = new System.Drawing.Point(424, 479);
 			this.btnAreaSearch.Name = "btnAreaSearch";
 			this.btnAreaSearch.Size = new System.Drawing.Size(96, 23);
 			this.btnAreaSearch.TabIndex = 66;
@@ -197,7 +197,7 @@ namespace Bralatia.Truck.Client
 				this.dv=new DataView(truckUses.Tables["TruckUses"]);
 				// 新行只能由新增按钮产生
 				this.dv.AllowNew=false;
-				this.dg.DataSource=dv;
+				BindGrid();
 				this.txtNavigation.Text=UpdateNavigator(0,0,"张出车单");
 			}
 		}
@@ -326,6 +326,14 @@ namespace Bralatia.Truck.Client
 			if(position==-1)
 				return null;
 			return this.truckUses.Tables["TruckUses"].Rows[position];
+		}
+
+		//表格只在有出车单时绑定：Mono 的表格绑定过空表以后不能再改变当前行
+		private void BindGrid()
+		{
+			this.dg.DataSource=null;
+			if(CountUnDeletedRecord(truckUses,"TruckUses")!=0)
+				this.dg.DataSource=dv;
 		}
 
 		//检查每张出车单都有车牌号码
@@ -511,7 +519,7 @@ namespace Bralatia.Truck.Client
 						drNew["Operator"]=assist.EmployeeId;
 						drNew["OperationTime"]=DateTime.Now;
 						truckUses.Tables["TruckUses"].Rows.Add(drNew);
-						this.dg.Refresh();
+						BindGrid();
 						this.dg.CurrentCell=new DataGridCell(CountUnDeletedRecord(truckUses,"TruckUses")-1,1);
 						this.txtNavigation.Text=UpdateNavigator(dg.CurrentCell.RowNumber+1,CountUnDeletedRecord(truckUses,"TruckUses"),"张出车单");
 					}
@@ -533,7 +541,7 @@ namespace Bralatia.Truck.Client
 						{
 							// 未保存的新出车单全部放弃
 							truckUses.RejectChanges();
-							this.dg.Refresh();
+							BindGrid();
 							this.txtNavigation.Text=UpdateNavigator(CountUnDeletedRecord(truckUses,"TruckUses")==0?0:1,CountUnDeletedRecord(truckUses,"TruckUses"),"张出车单");
 						}
 					}
