@@ -53,17 +53,19 @@ namespace Bralatia.Truck.Tests
 				frmMain main = Main(assist);
 				frmDepartmentInput form = Open<frmDepartmentInput>(main, assist);
 				DataSet departments = (DataSet)FormDriver.Field(form, "departments");
+				DataGrid dg = (DataGrid)FormDriver.Field(form, "dg");
+				// 新增的部门编号为"02"，光标在其名称上
 				FormDriver.Press(form, 4);
-				Row(departments, "Departments", "DepartmentId", "02")["DepartmentName"] = "运输部";
+				dg[dg.CurrentCell.RowNumber, 1] = "运输部";
 				// 双击新部门那一行，在其下新增下级部门
 				FormDriver.Call(form, "dg_DoubleClick", form, EventArgs.Empty);
-				DataRow child = Row(departments, "Departments", "DepartmentId", "0201");
-				Assert.Equal("02", child["DepartmentParentId"]);
-				child["DepartmentName"] = "一车队";
+				dg[dg.CurrentCell.RowNumber, 1] = "一车队";
+				Assert.Equal("02", Row(departments, "Departments", "DepartmentId", "0201")["DepartmentParentId"]);
 				FormDriver.Press(form, 6);
 				Assert.DoesNotContain("失败", driver.LastMessage);
 
 				DataSet saved = new Departments().GetDepartments("0001");
+				Assert.Equal("运输部", Row(saved, "Departments", "DepartmentId", "02")["DepartmentName"]);
 				Assert.Equal("一车队", Row(saved, "Departments", "DepartmentId", "0201")["DepartmentName"]);
 				TreeView tv = (TreeView)FormDriver.Field(form, "tv");
 				Assert.Equal("一车队", tv.Nodes[1].Nodes[0].Text);
@@ -81,7 +83,8 @@ namespace Bralatia.Truck.Tests
 				frmMain main = Main(assist);
 				frmPositionInput form = Open<frmPositionInput>(main, assist);
 				FormDriver.Press(form, 4);
-				Row((DataSet)FormDriver.Field(form, "positions"), "Positions", "PositionId", "02")["PositionName"] = "调度员";
+				DataGrid dg = (DataGrid)FormDriver.Field(form, "dg");
+				dg[dg.CurrentCell.RowNumber, 1] = "调度员";
 				FormDriver.Press(form, 6);
 				Assert.Equal("调度员", Row(new Positions().GetPositions("0001"), "Positions", "PositionId", "02")["PositionName"]);
 				main.Dispose();
