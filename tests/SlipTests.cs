@@ -156,21 +156,30 @@ namespace Bralatia.Truck.Tests
 			}
 		}
 
-		// 查询：查出单据，双击打开详细资料并打印，再打印列表
+		// 查询：按车牌号码和日期范围查出单据，双击打开详细资料并打印，再打印列表
 		[Theory]
 		[InlineData("GasItems")]
 		[InlineData("TruckUses")]
 		[InlineData("TruckCostItems")]
 		[InlineData("TruckRepairItems")]
-		public void QueryScreenShowsDetailAndPrints(string iTable)
+		public void QueryScreenFindsShowsDetailAndPrints(string iTable)
 		{
 			Kind kind = Get(iTable);
 			using (new TestDatabase())
 			using (var fd = new FormDriver())
 			{
 				Seed(kind, "S1", "京A001", Day1);
+				Seed(kind, "S2", "京A001", Day2);
+				Seed(kind, "S3", "京A002", Day1);
 				Form form = Open(kind.Query);
+				((TextBox)FormDriver.Field(form, "txtTruckId")).Text = "京A001";
+				((DateTimePicker)FormDriver.Field(form, "dtpStartDate1")).Value = Day1;
+				((DateTimePicker)FormDriver.Field(form, "dtpStartDate2")).Value = Day1;
+				((CheckBox)FormDriver.Field(form, "chkDateIgnore")).Checked = false;
 				FormDriver.Press(form, 0);
+				DataView shown = (DataView)((DataGrid)FormDriver.Field(form, "dg")).DataSource;
+				Assert.Equal(1, shown.Count);
+				Assert.Equal("S1", shown[0][kind.Id]);
 				Form detail = null;
 				fd.OnDialog = f => detail = detail ?? f;
 				FormDriver.Call(form, "dg_DoubleClick", form, EventArgs.Empty);
