@@ -123,10 +123,13 @@ namespace Bralatia.Truck.Tests
 			throw new MissingMethodException(iObject.GetType().Name, iName);
 		}
 
+		/// <summary>停止应答，并释放测试打开的全部窗体（释放不引发关闭事件，主窗体不再询问是否退出）。</summary>
 		public void Dispose()
 		{
 			timer.Stop();
 			timer.Dispose();
+			foreach (Form f in new ArrayList(Application.OpenForms))
+				f.Dispose();
 		}
 	}
 }
