@@ -161,7 +161,7 @@ namespace Bralatia.Truck.Client
 			// 
 			this.lblNavigation.Location = new System.Drawing.Point(608, 483);
 			this.lblNavigation.Name = "lblNavigation";
-			this.lblNavigation.Size = new System.Drawing.Size(72, 13);
+			this.lblNavigation.Size = new System.Drawing.Size(72, 16);
 			this.lblNavigation.TabIndex = 59;
 			this.lblNavigation.Text = "记录导航";
 			// 

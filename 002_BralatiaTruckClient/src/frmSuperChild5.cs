@@ -123,7 +123,7 @@ namespace Bralatia.Truck.Client
 			// 
 			this.lblQuery.Location = new System.Drawing.Point(216, 483);
 			this.lblQuery.Name = "lblQuery";
-			this.lblQuery.Size = new System.Drawing.Size(72, 13);
+			this.lblQuery.Size = new System.Drawing.Size(72, 16);
 			this.lblQuery.TabIndex = 69;
 			this.lblQuery.Text = "记录查找";
 			// 
@@ -143,7 +143,7 @@ namespace Bralatia.Truck.Client
 			// 
 			this.lblNavigation.Location = new System.Drawing.Point(600, 483);
 			this.lblNavigation.Name = "lblNavigation";
-			this.lblNavigation.Size = new System.Drawing.Size(72, 13);
+			this.lblNavigation.Size = new System.Drawing.Size(72, 16);
 			this.lblNavigation.TabIndex = 66;
 			this.lblNavigation.Text = "记录导航";
 			// 

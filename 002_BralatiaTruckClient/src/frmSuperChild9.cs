@@ -184,7 +184,7 @@ namespace Bralatia.Truck.Client
             // 
             this.lblNavigation.Location = new System.Drawing.Point(600, 480);
             this.lblNavigation.Name = "lblNavigation";
-            this.lblNavigation.Size = new System.Drawing.Size(56, 13);
+            this.lblNavigation.Size = new System.Drawing.Size(56, 16);
             this.lblNavigation.TabIndex = 48;
             this.lblNavigation.Text = "记录导航";
             // 
@@ -232,7 +232,7 @@ namespace Bralatia.Truck.Client
             // 
             this.lblQuery.Location = new System.Drawing.Point(168, 483);
             this.lblQuery.Name = "lblQuery";
-            this.lblQuery.Size = new System.Drawing.Size(72, 13);
+            this.lblQuery.Size = new System.Drawing.Size(72, 16);
             this.lblQuery.TabIndex = 77;
             this.lblQuery.Text = "记录查找";
             this.lblQuery.Visible = false;

@@ -548,7 +548,7 @@ namespace Bralatia.Truck.Client
                 // The navigator is updated only while results are shown. RowNumber is zero-based,
                 // so 1 is added for display.
                 if(tb.Buttons[0].Enabled==false && tb.Buttons[1].Enabled==true)
-                    txtNavigation.Text = UpdateNavigator(dg.CurrentCell.RowNumber+1, recordCount,"张出车单");
+                    txtNavigation.Text = UpdateNavigator(dg.CurrentCell.RowNumber+1, recordCount,"张费用单");
             }
             catch(Exception ex)
             {
@@ -745,7 +745,7 @@ namespace Bralatia.Truck.Client
                                 dv = new DataView(truckCostItems.Tables["view_TruckCostItems_Costs"]);
                                 dg.DataSource = dv;
                                 dg.ReadOnly = true;
-                                txtNavigation.Text = UpdateNavigator(1, recordCount, "张出车单");
+                                txtNavigation.Text = UpdateNavigator(1, recordCount, "张费用单");
                                 EnableButton(tb);
                                 // The state "query disabled, clear enabled" marks results on
                                 // screen. The handlers for cell change and double-click test
@@ -968,7 +968,7 @@ namespace Bralatia.Truck.Client
                             dv = new DataView(truckCostItems.Tables["view_TruckCostItems_Costs"]);
                             dg.DataSource = dv;
                             dg.ReadOnly = true;
-                            txtNavigation.Text = UpdateNavigator(1, recordCount, "张出车单");
+                            txtNavigation.Text = UpdateNavigator(1, recordCount, "张费用单");
                             EnableButton(tb);
                             tb.Buttons[0].Enabled = false;
                             CaluSum();
