@@ -87,7 +87,9 @@ namespace CrystalDecisions.Windows.Forms
 			if (table != null)
 			{
 				dg.CaptionText = table.TableName + "（" + table.Rows.Count + "）";
-				dg.DataSource = table;
+				// Mono 的 DataGrid 绑定没有行的表时绘制出错；没有数据时只显示标题
+				if (table.Rows.Count > 0)
+					dg.DataSource = table;
 			}
 		}
 	}
