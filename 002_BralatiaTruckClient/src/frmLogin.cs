@@ -39,11 +39,19 @@ namespace Bralatia.Truck.Client
 		[STAThread]
 		static void Main()
 		{
+			// 界面事件中没有捕获的错误只显示出来，程序继续运行（Windows 上的默认做法；Mono 在没有
+			// 交互桌面时会直接结束程序）
+			Application.ThreadException += new System.Threading.ThreadExceptionEventHandler(Application_ThreadException);
 			if (!IsRegistered())
 				new frmSoftwareRegisterNow().ShowDialog();
 			frmLogin login = new frmLogin();
 			if (login.ShowDialog() == DialogResult.OK)
 				Application.Run(new frmMain(login.assist));
+		}
+
+		private static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
+		{
+			MessageBox.Show("出现不可预知的错误！" + e.Exception.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
 
 		/// <summary>
