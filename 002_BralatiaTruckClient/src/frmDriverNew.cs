@@ -296,7 +296,6 @@ namespace Bralatia.Truck.Client
 			// pn
 			// 
 			this.pn.Name = "pn";
-			this.pn.Visible = false;
 			// 
 			// il
 			// 

@@ -302,7 +302,6 @@ namespace Bralatia.Truck.Client
 			// pn
 			// 
 			this.pn.Name = "pn";
-			this.pn.Visible = false;
 			// 
 			// il
 			// 
