@@ -12,29 +12,10 @@ namespace Bralatia.Truck.Tests
 	/// </summary>
 	public class AdminTests
 	{
-		private static Assist Login()
-		{
-			Assist assist = new Assist();
-			assist.CompanyId = "0001";
-			assist.EmployeeId = "admin";
-			return assist;
-		}
-
 		/// <summary>与主窗体的菜单处理过程一样打开子窗体。</summary>
 		private static T Open<T>(frmMain iMain, Assist iAssist) where T : Form
 		{
-			T form = (T)Activator.CreateInstance(typeof(T), iMain, iAssist);
-			form.Show();
-			Application.DoEvents();
-			return form;
-		}
-
-		private static frmMain Main(Assist iAssist)
-		{
-			frmMain main = new frmMain(iAssist);
-			main.Show();
-			Application.DoEvents();
-			return main;
+			return FormDriver.Open((T)Activator.CreateInstance(typeof(T), iMain, iAssist));
 		}
 
 		private static DataRow Row(DataSet iDataSet, string iTable, string iColumn, string iValue)
@@ -49,8 +30,8 @@ namespace Bralatia.Truck.Tests
 			using (new TestDatabase())
 			using (FormDriver driver = new FormDriver())
 			{
-				Assist assist = Login();
-				frmMain main = Main(assist);
+				Assist assist = FormDriver.Admin();
+				frmMain main = FormDriver.Main(assist);
 				frmDepartmentInput form = Open<frmDepartmentInput>(main, assist);
 				DataSet departments = (DataSet)FormDriver.Field(form, "departments");
 				DataGrid dg = (DataGrid)FormDriver.Field(form, "dg");
@@ -79,8 +60,8 @@ namespace Bralatia.Truck.Tests
 			using (new TestDatabase())
 			using (FormDriver driver = new FormDriver())
 			{
-				Assist assist = Login();
-				frmMain main = Main(assist);
+				Assist assist = FormDriver.Admin();
+				frmMain main = FormDriver.Main(assist);
 				frmPositionInput form = Open<frmPositionInput>(main, assist);
 				FormDriver.Press(form, 4);
 				DataGrid dg = (DataGrid)FormDriver.Field(form, "dg");
@@ -96,8 +77,8 @@ namespace Bralatia.Truck.Tests
 			using (new TestDatabase())
 			using (FormDriver driver = new FormDriver())
 			{
-				Assist assist = Login();
-				frmMain main = Main(assist);
+				Assist assist = FormDriver.Admin();
+				frmMain main = FormDriver.Main(assist);
 				frmRolePowerInput form = Open<frmRolePowerInput>(main, assist);
 				CheckBox[] boxes = (CheckBox[])FormDriver.Field(form, "chkPowers");
 				MenuItem[] menus = ClientAssist.GetPowerMenus(main);
@@ -123,8 +104,8 @@ namespace Bralatia.Truck.Tests
 			using (new TestDatabase())
 			using (FormDriver driver = new FormDriver())
 			{
-				Assist assist = Login();
-				frmMain main = Main(assist);
+				Assist assist = FormDriver.Admin();
+				frmMain main = FormDriver.Main(assist);
 				frmRoleInput form = Open<frmRoleInput>(main, assist);
 				FormDriver.Press(form, 4);
 				DataGrid dg = (DataGrid)FormDriver.Field(form, "dg");
@@ -144,8 +125,8 @@ namespace Bralatia.Truck.Tests
 			using (new TestDatabase())
 			using (FormDriver driver = new FormDriver())
 			{
-				Assist assist = Login();
-				frmMain main = Main(assist);
+				Assist assist = FormDriver.Admin();
+				frmMain main = FormDriver.Main(assist);
 				frmEmployeeNew form = Open<frmEmployeeNew>(main, assist);
 				FormDriver.Press(form, 4);
 				((TextBox)FormDriver.Field(form, "txtEmployeeId")).Text = "E001";
@@ -180,8 +161,8 @@ namespace Bralatia.Truck.Tests
 			using (new TestDatabase())
 			using (FormDriver driver = new FormDriver())
 			{
-				Assist assist = Login();
-				frmMain main = Main(assist);
+				Assist assist = FormDriver.Admin();
+				frmMain main = FormDriver.Main(assist);
 				frmEmployeeInput form = Open<frmEmployeeInput>(main, assist);
 				((ComboBox)FormDriver.Field(form, "cboEmployeeIsCaptain")).SelectedItem = "不是主管";
 				FormDriver.Press(form, 0);
@@ -219,8 +200,8 @@ namespace Bralatia.Truck.Tests
 			using (new TestDatabase())
 			using (FormDriver driver = new FormDriver())
 			{
-				Assist assist = Login();
-				frmMain main = Main(assist);
+				Assist assist = FormDriver.Admin();
+				frmMain main = FormDriver.Main(assist);
 				frmEmployeePassword form = Open<frmEmployeePassword>(main, assist);
 				((TextBox)FormDriver.Field(form, "txtOldEmployeePassword")).Text = "123456";
 				((TextBox)FormDriver.Field(form, "txtNewEmployeePassword")).Text = "654321";
@@ -239,8 +220,8 @@ namespace Bralatia.Truck.Tests
 			using (new TestDatabase())
 			using (FormDriver driver = new FormDriver())
 			{
-				Assist assist = Login();
-				frmMain main = Main(assist);
+				Assist assist = FormDriver.Admin();
+				frmMain main = FormDriver.Main(assist);
 				frmCompanyInput form = Open<frmCompanyInput>(main, assist);
 				((TextBox)FormDriver.Field(form, "txtCompanyReportHeader")).Text = "示例运输公司";
 				FormDriver.Press(form, 6);

@@ -15,15 +15,7 @@ namespace Bralatia.Truck.Tests
 	{
 		private static frmMain ShowMain()
 		{
-			Assist assist = new Assist();
-			assist.CompanyId = "0001";
-			assist.EmployeeId = "admin";
-			for (int i = 0; i < assist.Powers.Length; i++)
-				assist.Powers[i] = true;
-			frmMain main = new frmMain(assist);
-			main.Show();
-			Application.DoEvents();
-			return main;
+			return FormDriver.Main(FormDriver.Admin());
 		}
 
 		/// <summary>点击主窗口的菜单项，返回它打开的子窗体。</summary>

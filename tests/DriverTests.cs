@@ -16,14 +16,7 @@ namespace Bralatia.Truck.Tests
 		/// <summary>登录后点击主窗口“司机资料设置”菜单的一项，返回它打开的子窗体。</summary>
 		private static Form Open(string iMenuItem)
 		{
-			Assist assist = new Assist();
-			assist.CompanyId = "0001";
-			assist.EmployeeId = "admin";
-			for (int i = 0; i < assist.Powers.Length; i++)
-				assist.Powers[i] = true;
-			frmMain main = new frmMain(assist);
-			main.Show();
-			Application.DoEvents();
+			frmMain main = FormDriver.Main(FormDriver.Admin());
 			((MenuItem)FormDriver.Field(main, iMenuItem)).PerformClick();
 			Application.DoEvents();
 			return main.MdiChildren[main.MdiChildren.Length - 1];

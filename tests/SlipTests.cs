@@ -51,15 +51,8 @@ namespace Bralatia.Truck.Tests
 		/// <summary>像主窗口那样打开子窗体。</summary>
 		private static Form Open(Func<frmMain, Assist, Form> iCreate)
 		{
-			Assist assist = new Assist();
-			assist.CompanyId = "0001";
-			assist.EmployeeId = "admin";
-			frmMain main = new frmMain(assist);
-			main.Show();
-			Form form = iCreate(main, assist);
-			form.Show();
-			Application.DoEvents();
-			return form;
+			Assist assist = FormDriver.Admin();
+			return FormDriver.Open(iCreate(FormDriver.Main(assist), assist));
 		}
 
 		private static DataTable Slips(Form iForm, Kind iKind)
