@@ -139,14 +139,15 @@ namespace Bralatia.Truck.Tests
 				FormDriver.Press(form, 8);
 				Assert.True(shown);
 
-				// 删除并保存；重新打开后不再有
-				Grid(form).CurrentCell = new DataGridCell(Find(form, 1, "改过的记录"), 1);
+				// 删除最后一行并保存；重新打开后不再有
+				FormDriver.Press(form, 3);
+				string last = Grid(form)[Grid(form).CurrentRowIndex, 1].ToString();
 				FormDriver.Press(form, 5);
 				FormDriver.Press(form, 6);
 				Assert.StartsWith("操作成功", driver.LastMessage);
 				FormDriver.Press(form, 9);
 				form = Open(main, iMenuItem);
-				Assert.Equal(-1, Find(form, 1, "改过的记录"));
+				Assert.Equal(-1, Find(form, 1, last));
 				FormDriver.Press(form, 9);
 				Assert.All(driver.Messages, m => Assert.StartsWith("操作成功", m));
 			}
