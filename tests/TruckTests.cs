@@ -208,6 +208,8 @@ namespace Bralatia.Truck.Tests
 				form.Show();
 				DataTable table = ((DataSet)FormDriver.Field(form, iField)).Tables[iTable];
 				FormDriver.Press(form, 4);
+				// 空表的第一行显示出来，光标在其名称上
+				Assert.Equal(new DataGridCell(0, 1), ((DataGrid)FormDriver.Field(form, "dg")).CurrentCell);
 				table.Rows[table.Rows.Count - 1][iColumn] = "甲";
 				FormDriver.Press(form, 6);
 				Assert.Equal(1, CountNamed(iForm, iField, iTable, iColumn, "甲"));

@@ -270,7 +270,10 @@ namespace Bralatia.Truck.Client
                         newRow["CompanyId"] = assist.CompanyId;
                         newRow["Operator"] = assist.EmployeeId;
                         newRow["OperationTime"] = System.DateTime.Now;
+                        // Mono 的 DataGrid 在绑定时新增空表的第一行会出错，新增时先解除绑定
+                        dg.DataSource = null;
                         insuranceCompanys.Tables["InsuranceCompanys"].Rows.Add(newRow);
+                        dg.DataSource = dv;
                         dg.Refresh();
                         // Column 1 is the name column, the first visible one, because column 0 is
                         // hidden.

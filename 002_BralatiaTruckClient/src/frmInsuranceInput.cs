@@ -209,7 +209,10 @@ namespace Bralatia.Truck.Client {
             newInsurance["CompanyId"] = assist.CompanyId;
             newInsurance["Operator"] = assist.EmployeeId;
             newInsurance["OperationTime"] = DateTime.Now;
+            // Mono 的 DataGrid 在绑定时新增空表的第一行会出错，新增时先解除绑定
+            dg.DataSource = null;
             insurances.Tables["Insurances"].Rows.Add(newInsurance);
+            dg.DataSource = dv;
             dg.Refresh();
             // The new row is the last one shown; column 1 is chosen so typing starts in the name,
             // since column 0 is hidden and read-only.

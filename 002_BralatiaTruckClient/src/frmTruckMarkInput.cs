@@ -292,7 +292,10 @@ namespace Bralatia.Truck.Client
 						newRow["CompanyId"]=assist.CompanyId;
 						newRow["Operator"]=assist.EmployeeId;
 						newRow["OperationTime"]=System.DateTime.Now;
+						// Mono 的 DataGrid 在绑定时新增空表的第一行会出错，新增时先解除绑定
+						dg.DataSource=null;
 						truckMarks.Tables["TruckMarks"].Rows.Add(newRow);
+						dg.DataSource=dv;
 
 						dg.Refresh();
 		

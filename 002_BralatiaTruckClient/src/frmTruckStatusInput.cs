@@ -298,7 +298,10 @@ namespace Bralatia.Truck.Client
 						rowAux["CompanyId"] = assist.CompanyId;
 						rowAux["Operator"] = assist.EmployeeId;
 						rowAux["OperationTime"] = System.DateTime.Now;
+						// Mono 的 DataGrid 在绑定时新增空表的第一行会出错，新增时先解除绑定
+						dg.DataSource = null;
 						truckStatuses.Tables["TruckStatuses"].Rows.Add(rowAux);
+						dg.DataSource = dv;
 						dg.Refresh();
 						// The new row is appended, so the last live row is selected, at column 1
 						// so the name can be typed at once.

@@ -291,7 +291,10 @@ namespace Bralatia.Truck.Client
                         dr["CompanyId"] = assist.CompanyId;
                         dr["Operator"] = assist.EmployeeId;
                         dr["OperationTime"] = DateTime.Now;
+                        // Mono 的 DataGrid 在绑定时新增空表的第一行会出错，新增时先解除绑定
+                        dg.DataSource = null;
                         truckTypes.Tables["TruckTypes"].Rows.Add(dr);
+                        dg.DataSource = dv;
                         dg.Refresh();
                         // Column 1 is the name column, so editing starts there instead of on the
                         // hidden id.
