@@ -35,10 +35,12 @@ namespace Bralatia.Truck.Tests
 				frmDepartmentInput form = Open<frmDepartmentInput>(main, assist);
 				DataSet departments = (DataSet)FormDriver.Field(form, "departments");
 				DataGrid dg = (DataGrid)FormDriver.Field(form, "dg");
-				// 新增的部门编号为"02"，光标在其名称上
+				// 新增的部门编号为"02"，光标在其名称上，在编辑框中输入名称
 				FormDriver.Press(form, 4);
-				dg[dg.CurrentCell.RowNumber, 1] = "运输部";
-				// 双击新部门那一行，在其下新增下级部门
+				((DataGridTextBoxColumn)dg.TableStyles[0].GridColumnStyles[1]).TextBox.Text = "运输部";
+				// 双击新部门那一行的行首，在其下新增下级部门
+				System.Drawing.Rectangle cell = dg.GetCellBounds(dg.CurrentCell.RowNumber, 0);
+				FormDriver.Call(dg, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, cell.X - 5, cell.Y + 2, 0));
 				FormDriver.Call(form, "dg_DoubleClick", form, EventArgs.Empty);
 				dg[dg.CurrentCell.RowNumber, 1] = "一车队";
 				Assert.Equal("02", Row(departments, "Departments", "DepartmentId", "0201")["DepartmentParentId"]);

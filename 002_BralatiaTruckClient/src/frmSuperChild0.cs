@@ -238,6 +238,7 @@ namespace Bralatia.Truck.Client
 			this.dg.Name = "dg";
 			this.dg.Size = new System.Drawing.Size(776, 424);
 			this.dg.TabIndex = 0;
+			this.dg.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dg_MouseDown);
 			// 
 			// txtQuery
 			// 
@@ -285,6 +286,13 @@ namespace Bralatia.Truck.Client
 
 		}
 		#endregion
+
+		// Mono 的表格点击行首时放弃正在输入的内容（双击行首新增下级时名称丢失）：先把它存入表格
+		private void dg_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			if (dg.HitTest(e.X, e.Y).Type == DataGrid.HitTestType.RowHeader)
+				dg.EndEdit(dg.TableStyles[0].GridColumnStyles[dg.CurrentCell.ColumnNumber], dg.CurrentCell.RowNumber, false);
+		}
 
 		//禁止按钮
 		protected virtual void UnableButton(System.Windows.Forms.ToolBar tb)
