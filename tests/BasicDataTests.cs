@@ -180,8 +180,24 @@ namespace Bralatia.Truck.Tests
 				Button search = (Button)FormDriver.Field(form, "btnSearch");
 				if (search.Visible)
 				{
-					driver.OnDialog = delegate(Form f) { FormDriver.Call(f, "dg_DoubleClick", null, EventArgs.Empty); };
+					// 在选择窗体的查询框输入：焦点留在查询框，可以接着输入
+					bool typing = true;
+					driver.OnDialog = delegate(Form f)
+					{
+						if (f is frmSuperChild3Child0)
+							foreach (Control query in ((GroupBox)FormDriver.Field(f, "gbQuery")).Controls)
+								if (query is TextBox)
+								{
+									query.Focus();
+									query.Text = "上";
+									typing = query.Focused;
+									query.Text = "";
+									break;
+								}
+						FormDriver.Call(f, "dg_DoubleClick", null, EventArgs.Empty);
+					};
 					search.PerformClick();
+					Assert.True(typing);
 					Assert.NotEqual("", Grid(form)[row, 2].ToString());
 				}
 				else

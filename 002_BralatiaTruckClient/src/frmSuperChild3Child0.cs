@@ -104,6 +104,20 @@ namespace Bralatia.Truck.Client
 		}
 		#endregion
 
+		// Mono 的表格在过滤后把焦点移进表格：查询框的文字改变后（子窗体已过滤）焦点放回查询框
+		protected override void OnLoad(EventArgs e)
+		{
+			base.OnLoad(e);
+			foreach(Control control in gbQuery.Controls)
+				if(control is TextBox)
+					control.TextChanged += new EventHandler(QueryTextChanged);
+		}
+
+		private void QueryTextChanged(object sender, EventArgs e)
+		{
+			((Control)sender).Focus();
+		}
+
 		/// <summary>
 		/// 按一列过滤数据视图的条件：查询值为空时显示全部记录，否则显示该列包含查询值的记录。
 		/// </summary>
