@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace Bralatia.Truck.Tests
@@ -21,6 +22,11 @@ namespace Bralatia.Truck.Tests
 		/// <summary>模态窗体打开时调用（例如在选择窗体中选一行）；之后窗体被关闭。</summary>
 		public Action<Form> OnDialog;
 
+		//回答以后过了 10 秒还开着的模态窗体的标题：测试在 Dispose 时因此失败，而不是一直等待
+		private readonly List<string> unanswered = new List<string>();
+		//已回答、还开着的模态窗体和第一次回答的时间
+		private readonly Dictionary<Form, DateTime> answered = new Dictionary<Form, DateTime>();
+		private readonly List<Form> inDialog = new List<Form>();
 		private readonly Timer timer = new Timer();
 		private static readonly FieldInfo messageText = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
 			.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -34,22 +40,44 @@ namespace Bralatia.Truck.Tests
 
 		private void Tick(object sender, EventArgs e)
 		{
+			foreach (Form f in new List<Form>(answered.Keys))
+				if (!f.Visible || !f.Modal)
+					answered.Remove(f);
 			foreach (Form f in new ArrayList(Application.OpenForms))
 			{
-				if (!f.Visible || !f.Modal || Dialogs.Contains(f))
+				if (!f.Visible || !f.Modal || inDialog.Contains(f))
 					continue;
-				if (f.GetType().Name == "MessageBoxForm")
+				bool isMessageBox = f.GetType().Name == "MessageBoxForm";
+				DateTime first;
+				if (!answered.TryGetValue(f, out first))
 				{
-					Messages.Add((string)messageText.GetValue(f));
+					answered[f] = DateTime.Now;
+					if (isMessageBox)
+						Messages.Add((string)messageText.GetValue(f));
+					else
+					{
+						Dialogs.Add(f);
+						inDialog.Add(f);
+						try
+						{
+							if (OnDialog != null)
+								OnDialog(f);
+						}
+						finally { inDialog.Remove(f); }
+					}
+				}
+				else if (DateTime.Now - first > TimeSpan.FromSeconds(10))
+				{
+					// 回答了也关不掉的窗体：记下标题，隐藏它以结束其模态循环
+					unanswered.Add(f.Text);
+					f.Hide();
+					continue;
+				}
+				// Mono 的窗体在禁用时或另一个模态窗体活动时不理会 Close，所以每次都再关一次
+				if (isMessageBox)
 					f.DialogResult = Answer;
-				}
 				else
-				{
-					Dialogs.Add(f);
-					if (OnDialog != null)
-						OnDialog(f);
 					f.Close();
-				}
 			}
 		}
 
@@ -78,6 +106,49 @@ namespace Bralatia.Truck.Tests
 			Application.DoEvents();
 			return main;
 		}
+
+		/// <summary>结束当前的消息循环（Application.Run 返回），即使它的主窗体已经释放、收不到退出消息。</summary>
+		public static void QuitLoop()
+		{
+			Form stand = new Form();
+			Assembly forms = typeof(Form).Assembly;
+			forms.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static)
+				.Invoke(null, new object[] { stand.Handle, Enum.ToObject(forms.GetType("System.Windows.Forms.Msg"), 0x12), IntPtr.Zero, IntPtr.Zero });
+		}
+
+		/// <summary>按窗体标题栏上的关闭按钮：像窗口管理器那样给窗体的 X 窗口发 WM_DELETE_WINDOW 消息。</summary>
+		public static void CloseBox(Form iForm)
+		{
+			IntPtr display = XOpenDisplay(IntPtr.Zero);
+			XClientMessageEvent e = new XClientMessageEvent();
+			e.type = 33;
+			e.window = iForm.Handle;
+			e.message_type = XInternAtom(display, "WM_PROTOCOLS", false);
+			e.format = 32;
+			e.data0 = XInternAtom(display, "WM_DELETE_WINDOW", false);
+			XSendEvent(display, iForm.Handle, false, IntPtr.Zero, ref e);
+			XCloseDisplay(display);
+		}
+
+		[StructLayout(LayoutKind.Sequential)]
+		private struct XClientMessageEvent
+		{
+			public int type;
+			public IntPtr serial;
+			public bool send_event;
+			public IntPtr display;
+			public IntPtr window;
+			public IntPtr message_type;
+			public int format;
+			public IntPtr data0, data1, data2, data3, data4;
+			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 12)]
+			public IntPtr[] pad;
+		}
+
+		[DllImport("libX11.so.6")] private static extern IntPtr XOpenDisplay(IntPtr iName);
+		[DllImport("libX11.so.6")] private static extern IntPtr XInternAtom(IntPtr iDisplay, string iName, bool iOnlyIfExists);
+		[DllImport("libX11.so.6")] private static extern int XSendEvent(IntPtr iDisplay, IntPtr iWindow, bool iPropagate, IntPtr iMask, ref XClientMessageEvent iEvent);
+		[DllImport("libX11.so.6")] private static extern int XCloseDisplay(IntPtr iDisplay);
 
 		/// <summary>像主窗体的菜单那样打开子窗体：显示它（执行其 Load）。</summary>
 		public static T Open<T>(T iForm) where T : Form
@@ -130,6 +201,8 @@ namespace Bralatia.Truck.Tests
 			timer.Dispose();
 			foreach (Form f in new ArrayList(Application.OpenForms))
 				f.Dispose();
+			if (unanswered.Count > 0)
+				throw new InvalidOperationException("模态窗体回答以后没有关闭：" + string.Join("、", unanswered.ToArray()));
 		}
 	}
 }

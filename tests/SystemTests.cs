@@ -14,14 +14,13 @@ namespace Bralatia.Truck.Tests
 	/// </summary>
 	public class SystemTests
 	{
-		private static Assist Login(string iCompanyId, string iEmployeeId, string iPassword, FormDriver iDriver, out frmLogin oLogin)
+		private static Assist Login(frmLogin iLogin, string iCompanyId, string iEmployeeId, string iPassword)
 		{
-			oLogin = new frmLogin();
-			((TextBox)FormDriver.Field(oLogin, "txtCompanyId")).Text = iCompanyId;
-			((TextBox)FormDriver.Field(oLogin, "txtEmployeeId")).Text = iEmployeeId;
-			((TextBox)FormDriver.Field(oLogin, "txtEmployeePassword")).Text = iPassword;
-			FormDriver.Call(oLogin, "btnOk_Click", null, EventArgs.Empty);
-			return (Assist)FormDriver.Field(oLogin, "assist");
+			((TextBox)FormDriver.Field(iLogin, "txtCompanyId")).Text = iCompanyId;
+			((TextBox)FormDriver.Field(iLogin, "txtEmployeeId")).Text = iEmployeeId;
+			((TextBox)FormDriver.Field(iLogin, "txtEmployeePassword")).Text = iPassword;
+			FormDriver.Call(iLogin, "btnOk_Click", null, EventArgs.Empty);
+			return (Assist)FormDriver.Field(iLogin, "assist");
 		}
 
 		[Fact]
@@ -30,15 +29,16 @@ namespace Bralatia.Truck.Tests
 			using (new TestDatabase())
 			using (FormDriver driver = new FormDriver())
 			{
-				frmLogin login;
-				Assist assist = Login("0001", "admin", "123456", driver, out login);
+				frmLogin login = new frmLogin();
+				Assist assist = Login(login, "0001", "admin", "123456");
 				Assert.Equal(DialogResult.OK, login.DialogResult);
 				Assert.Equal("0001", assist.CompanyId);
 				Assert.Equal("admin", assist.EmployeeId);
 				Assert.True(Array.TrueForAll(assist.Powers, p => p));
 				Assert.Empty(driver.Messages);
 
-				Login("0001", "admin", "654321", driver, out login);
+				login = new frmLogin();
+				Login(login, "0001", "admin", "654321");
 				Assert.NotEqual(DialogResult.OK, login.DialogResult);
 				Assert.Contains("错误", driver.LastMessage);
 			}
@@ -109,6 +109,62 @@ namespace Bralatia.Truck.Tests
 		}
 
 		[Fact]
+		public void ClosingTheMainWindowAsksAndEndsTheProgram()
+		{
+			using (TestDatabase db = new TestDatabase())
+			using (FormDriver driver = new FormDriver())
+			using (Timer user = new Timer())
+			{
+				// 程序的启动：注册提示、登录，然后是主窗体
+				driver.OnDialog = delegate(Form f)
+				{
+					frmLogin login = f as frmLogin;
+					if (login != null)
+						Login(login, "0001", "admin", "123456");
+				};
+				// 用户两次按主窗体标题栏的关闭按钮：先取消，窗体留着；再确定，程序结束；30 秒后还没有结束就结束消息循环
+				int step = 0;
+				bool keptOpen = false, ended = true;
+				DateTime start = DateTime.Now;
+				user.Interval = 200;
+				user.Tick += delegate
+				{
+					frmMain main = null;
+					foreach (Form f in Application.OpenForms)
+						if (f is frmMain && f.Visible)
+							main = (frmMain)f;
+					if (DateTime.Now - start > TimeSpan.FromSeconds(30))
+					{
+						user.Stop();
+						ended = false;
+						FormDriver.QuitLoop();
+					}
+					else if (main != null && step == 0)
+					{
+						driver.Answer = DialogResult.Cancel;
+						FormDriver.CloseBox(main);
+						step = 1;
+					}
+					else if (main != null && step == 1 && driver.LastMessage == "你是否真的要退出本系统？")
+					{
+						keptOpen = true;
+						((Assist)FormDriver.Field(main, "assist")).BackgroundImageUrl = @"..\..\Images\清风.树(800_600).jpg";
+						driver.Answer = DialogResult.OK;
+						FormDriver.CloseBox(main);
+						step = 2;
+					}
+				};
+				user.Start();
+				typeof(frmLogin).GetMethod("Main", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, null);
+				Assert.True(ended);
+				Assert.True(keptOpen);
+				Assert.Equal(2, driver.Messages.FindAll(m => m == "你是否真的要退出本系统？").Count);
+				DataRow row = new EmployeesData(db.ConnectionString).GetEmployeesInitial("admin", "0001").Tables["view_Employees_Companys"].Rows[0];
+				Assert.Equal(@"..\..\Images\清风.树(800_600).jpg", row["EmployeeBackground"]);
+			}
+		}
+
+		[Fact]
 		public void WrongSerialLeavesTheRegistrationFileUntouched()
 		{
 			using (TestDatabase db = new TestDatabase())
@@ -143,8 +199,7 @@ namespace Bralatia.Truck.Tests
 				Assert.Equal(count, driver.Messages.Count);
 				Assert.True(set.IsDisposed);
 
-				frmLogin login;
-				Assert.True(Login("0001", "admin", "123456", driver, out login).CompanyIsTip, string.Join("|", driver.Messages));
+				Assert.True(Login(new frmLogin(), "0001", "admin", "123456").CompanyIsTip, string.Join("|", driver.Messages));
 			}
 		}
 	}

@@ -1329,8 +1329,8 @@ namespace Bralatia.Truck.Client {
 			//询问是否退出系统
 			if (MessageBox.Show("你是否真的要退出本系统？","提示",MessageBoxButtons.OKCancel,MessageBoxIcon.Question) == DialogResult.OK) {
 				// The background URL is saved before exit. A save failure, whether reported or
-				// thrown, is only shown to the user and never stops the exit, because
-				// Application.Exit sits in finally.
+				// thrown, is only shown to the user and never stops the exit: the close goes on,
+				// and closing the main window ends the application.
 				try {
 					//保存当前系统操作员的当前桌面背景
 					string strError = employee.UpdateEmployeeBackGroundImage(assist.EmployeeId,assist.CompanyId,assist.BackgroundImageUrl);
@@ -1347,9 +1347,8 @@ namespace Bralatia.Truck.Client {
 					MessageBox.Show("出现不可预知的错误，可能是网络不通或服务器忙！" + err.Message,"错误",MessageBoxButtons.OK,MessageBoxIcon.Error);
 				}
 				finally {
-					//关闭当前应用程序
+					//主窗体关闭，应用程序随之结束（在关闭事件中再调用 Application.Exit，Mono 的消息循环就不会结束）
 					isExit = true;
-					Application.Exit();
 				}
 			}
 			else
