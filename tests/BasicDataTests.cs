@@ -180,8 +180,8 @@ namespace Bralatia.Truck.Tests
 				Button search = (Button)FormDriver.Field(form, "btnSearch");
 				if (search.Visible)
 				{
-					// 在选择窗体的查询框输入：焦点留在查询框，可以接着输入
-					bool typing = true;
+					// 在选择窗体的查询框输入：焦点留在查询框，可以接着输入；没有相符的记录后清除条件，记录重新显示
+					bool typing = true, shown = true;
 					driver.OnDialog = delegate(Form f)
 					{
 						if (f is frmSuperChild3Child0)
@@ -191,13 +191,15 @@ namespace Bralatia.Truck.Tests
 									query.Focus();
 									query.Text = "上";
 									typing = query.Focused;
+									query.Text = "无";
 									query.Text = "";
+									shown = ((DataGrid)FormDriver.Field(f, "dg")).VisibleRowCount > 0;
 									break;
 								}
 						FormDriver.Call(f, "dg_DoubleClick", null, EventArgs.Empty);
 					};
 					search.PerformClick();
-					Assert.True(typing);
+					Assert.True(typing && shown);
 					Assert.NotEqual("", Grid(form)[row, 2].ToString());
 				}
 				else

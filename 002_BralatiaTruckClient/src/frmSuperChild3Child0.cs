@@ -104,7 +104,8 @@ namespace Bralatia.Truck.Client
 		}
 		#endregion
 
-		// Mono 的表格在过滤后把焦点移进表格：查询框的文字改变后（子窗体已过滤）焦点放回查询框
+		// Mono 的表格在过滤后把焦点移进表格，过滤成空表以后也不再显示记录：
+		// 查询框的文字改变后（子窗体已过滤）重新绑定表格，焦点放回查询框
 		protected override void OnLoad(EventArgs e)
 		{
 			base.OnLoad(e);
@@ -115,6 +116,9 @@ namespace Bralatia.Truck.Client
 
 		private void QueryTextChanged(object sender, EventArgs e)
 		{
+			object source = dg.DataSource;
+			dg.DataSource = null;
+			dg.DataSource = source;
 			((Control)sender).Focus();
 		}
 
