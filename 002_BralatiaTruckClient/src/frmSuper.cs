@@ -402,6 +402,8 @@ namespace Bralatia.Truck.Client
 				}
 				//不接受修改
 				iDataSet.RejectChanges();
+				//Mono 的绑定控件不显示 RejectChanges 的结果，通知绑定刷新
+				((CurrencyManager)this.BindingContext[iDataSet,iTableName]).Refresh();
 				//是否有未删除记录
 				if(iDataSet.Tables[iTableName].Rows.Count ==0 || k == iDataSet.Tables[iTableName].Rows.Count) return false;
 				return true;
