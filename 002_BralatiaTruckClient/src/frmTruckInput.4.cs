@@ -317,7 +317,10 @@ namespace Bralatia.Truck.Client
 									dRow["Remark"]="";
 									dRow["Operator"] = assist.EmployeeId;
 									dRow["OperationTime"] = System.DateTime.Now;
+									// Mono 的 DataGrid 在绑定时新增空表的第一行会出错，新增时先解除绑定
+									dgTruckCheckItem.DataSource = null;
 									trucks.Tables["TruckCheckItems"].Rows.Add(dRow);
+									dgTruckCheckItem.DataSource = dvTruckCheckItems;
 
 									frmTruckInputCheckItemDetail frm = new frmTruckInputCheckItemDetail(trucks,dRow["TruckCheckItemId"].ToString(),txtTruckId1.Text.ToString(),assist);
 									frm.ShowDialog();
@@ -359,7 +362,10 @@ namespace Bralatia.Truck.Client
 									dRow["Remark"]="";
 									dRow["Operator"] = assist.EmployeeId;
 									dRow["OperationTime"] = System.DateTime.Now;
+									// Mono 的 DataGrid 在绑定时新增空表的第一行会出错，新增时先解除绑定
+									dgTruckInsuranceItem.DataSource = null;
 									trucks.Tables["TruckInsuranceItems"].Rows.Add(dRow);
+									dgTruckInsuranceItem.DataSource = dvTruckInsuranceItems;
 
 									frmTruckInputInsuranceItemDetail frm = new frmTruckInputInsuranceItemDetail(trucks,dRow["TruckInsuranceItemId"].ToString(),txtTruckId1.Text.ToString(),assist);
 									frm.ShowDialog();

@@ -2325,7 +2325,10 @@ namespace Bralatia.Truck.Client
 									drTemp["OperationTime"] = DateTime.Now;
 									// The row is added before the detail dialog opens, since the
 									// dialog looks it up by id in the same data set.
+									// Mono 的 DataGrid 在绑定时新增空表的第一行会出错，新增时先解除绑定
+									dgTruckCheckItem.DataSource = null;
 									trucks.Tables["TruckCheckItems"].Rows.Add(drTemp);
+									dgTruckCheckItem.DataSource = dvTruckCheckItems;
 									frmTruckInputCheckItemDetail truckInputCheckItemDetail = new frmTruckInputCheckItemDetail(trucks,drTemp["TruckCheckItemId"].ToString(),txtTruckId.Text,assist);
 									truckInputCheckItemDetail.ShowDialog();
 									dgTruckCheckItem.Refresh();
@@ -2357,7 +2360,10 @@ namespace Bralatia.Truck.Client
 									drTemp["Remark"] = "";
 									drTemp["Operator"] = assist.EmployeeId;
 									drTemp["OperationTime"] = DateTime.Now;
+									// Mono 的 DataGrid 在绑定时新增空表的第一行会出错，新增时先解除绑定
+									dgTruckInsuranceItem.DataSource = null;
 									trucks.Tables["TruckInsuranceItems"].Rows.Add(drTemp);
+									dgTruckInsuranceItem.DataSource = dvTruckInsuranceItems;
 									frmTruckInputInsuranceItemDetail truckInputInsuranceItemDetail = new frmTruckInputInsuranceItemDetail(trucks,drTemp["TruckInsuranceItemId"].ToString(),txtTruckId.Text,assist);
 									truckInputInsuranceItemDetail.ShowDialog();
 									dgTruckInsuranceItem.Refresh();
