@@ -1587,6 +1587,11 @@ namespace Bralatia.Truck.Client
 				{
 					this.dvDriverCheckItems.RowFilter = "DriverId = '" + txtDriverId1.Text.Replace("'","''") + "'";
 					this.dvDriverAccidentItems.RowFilter = "DriverId = '" + txtDriverId1.Text.Replace("'","''") + "'";
+					// Mono 的表格在过滤后的视图由空变为有行时不显示这些行，过滤后重新绑定
+					dgDriverCheckItem.DataSource = null;
+					dgDriverCheckItem.DataSource = dvDriverCheckItems;
+					dgDriverAccidentItem.DataSource = null;
+					dgDriverAccidentItem.DataSource = dvDriverAccidentItems;
 				}
 				txtDriverIdShow.Text = txtDriverId1.Text;
 			}

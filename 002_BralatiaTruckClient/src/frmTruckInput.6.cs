@@ -237,6 +237,11 @@ namespace Bralatia.Truck.Client
 				{
 					this.dvTruckCheckItems.RowFilter = "TruckId = '" + txtTruckId1.Text.Replace("'","''") + "'";
 					this.dvTruckInsuranceItems.RowFilter = "TruckId = '" + txtTruckId1.Text.Replace("'","''") + "'";
+					// Mono 的表格在过滤后的视图由空变为有行时不显示这些行，过滤后重新绑定
+					dgTruckCheckItem.DataSource = null;
+					dgTruckCheckItem.DataSource = dvTruckCheckItems;
+					dgTruckInsuranceItem.DataSource = null;
+					dgTruckInsuranceItem.DataSource = dvTruckInsuranceItems;
 				}
 				txtTruckIdShow.Text = txtTruckId1.Text;
 			}
