@@ -126,10 +126,27 @@ namespace Bralatia.Truck.Tests
 				Assert.Contains("成功", fd.LastMessage);
 				Assert.Equal("李四娘", data.GetDrivers("D02", "", "", "", "", "", "", "", "0001").Tables["Drivers"].Rows[0]["DriverName"]);
 
+				// 取消放弃改动，控件显示原值
+				Text(form, "txtDriverName1").Text = "王五";
+				FormDriver.Press(form, 9);
+				Assert.Equal("李四娘", Text(form, "txtDriverName1").Text);
+
 				// 保存后没有改动，退出时不再询问
 				int count = fd.Messages.Count;
 				FormDriver.Press(form, 11);
 				Assert.Equal(count, fd.Messages.Count);
+
+				// D02 加一个年审记录；先显示没有记录的 D01，再回到 D02，表格仍显示其记录
+				form = Open("menuItemTruckDriverInput");
+				FormDriver.Press(form, 0);
+				FormDriver.Press(form, 5);
+				Click(form, "btnOther2_Click");
+				fd.OnDialog = f => Text(f, "txtDriverCheckItemCase").Text = "合格";
+				FormDriver.Press(form, 6);
+				FormDriver.Press(form, 8);
+				FormDriver.Press(form, 2);
+				FormDriver.Press(form, 5);
+				Assert.Equal(1, ((DataGrid)FormDriver.Field(form, "dgDriverCheckItem")).VisibleRowCount);
 			}
 		}
 

@@ -69,8 +69,13 @@ namespace Bralatia.Truck.Tests
 			new InsurancesData(cs).Insert("T1", "0001", "三者险", "", "admin", DateTime.Now);
 		}
 
-		// 在“新增车辆资料”中加一辆车（各项从选择窗体选），加一个年检记录和一个保险记录，保存
-		private static void AddTruck(FormDriver iDriver, string iTruckId, DateTime iBuyDate)
+		private static DataGrid Grid(Form iForm, string iName)
+		{
+			return (DataGrid)FormDriver.Field(iForm, iName);
+		}
+
+		// 在“新增车辆资料”中加一辆车（各项从选择窗体选），加一个年检记录和一个保险记录（iItems 为 false 时不加），保存
+		private static void AddTruck(FormDriver iDriver, string iTruckId, DateTime iBuyDate, bool iItems = true)
 		{
 			Timer choosers = AnswerDialogs(iDriver);
 			frmTruckNew truckNew = new frmTruckNew(Main(), Admin());
@@ -80,10 +85,15 @@ namespace Bralatia.Truck.Tests
 			((DateTimePicker)FormDriver.Field(truckNew, "dtpTruckBuyDate")).Value = iBuyDate;
 			foreach (string search in new string[] { "btnTruckTeamSearch_Click", "btnTruckTypeSearch_Click", "btnTruckMarkSearch_Click", "btnTruckStatusSearch_Click", "btnColorSearch_Click" })
 				Call(truckNew, search);
-			Call(truckNew, "btnOther2_Click");
-			FormDriver.Press(truckNew, 4);
-			Call(truckNew, "btnOther3_Click");
-			FormDriver.Press(truckNew, 4);
+			if (iItems)
+			{
+				Call(truckNew, "btnOther2_Click");
+				FormDriver.Press(truckNew, 4);
+				// 空表的第一个年检记录在表格中显示
+				Assert.Equal(1, Grid(truckNew, "dgTruckCheckItem").VisibleRowCount);
+				Call(truckNew, "btnOther3_Click");
+				FormDriver.Press(truckNew, 4);
+			}
 			FormDriver.Press(truckNew, 6);
 			Assert.DoesNotContain("失败", iDriver.LastMessage);
 			truckNew.Close();
@@ -162,6 +172,7 @@ namespace Bralatia.Truck.Tests
 			{
 				SeedLookups(db);
 				AddTruck(driver, "京A10001", new DateTime(2020, 5, 10));
+				AddTruck(driver, "京A10002", new DateTime(2020, 5, 10), false);
 
 				Timer choosers = AnswerDialogs(driver);
 				frmTruckInput input = new frmTruckInput(Main(), Admin());
@@ -179,6 +190,21 @@ namespace Bralatia.Truck.Tests
 				DataSet trucks = new TrucksData(db.ConnectionString).GetTrucks("京A10001", "", "", "", "", "", DateTime.Now, DateTime.Now, true, "0001", "Trucks");
 				Assert.Equal("已改", trucks.Tables["Trucks"].Rows[0]["Remark"]);
 				Assert.Equal(2, trucks.Tables["TruckInsuranceItems"].Rows.Count);
+
+				// 撤消放弃改动，控件显示原值，之后保存不写入
+				((TextBox)FormDriver.Field(input, "txtRemark")).Text = "又改";
+				FormDriver.Press(input, 9);
+				Assert.Equal("已改", ((TextBox)FormDriver.Field(input, "txtRemark")).Text);
+
+				// 先显示没有记录的车辆，再回到有记录的车辆，表格仍显示其记录
+				FormDriver.Press(input, 4);
+				FormDriver.Press(input, 3);
+				Assert.Equal(2, Grid(input, "dgTruckInsuranceItem").VisibleRowCount);
+				// 没有记录的车辆的第一个年检记录在表格中显示
+				FormDriver.Press(input, 4);
+				Call(input, "btnOther2_Click");
+				FormDriver.Press(input, 6);
+				Assert.Equal(1, Grid(input, "dgTruckCheckItem").VisibleRowCount);
 				choosers.Dispose();
 			}
 		}
