@@ -191,7 +191,7 @@ namespace Bralatia.Truck.Tests
 				Assert.Equal("已改", trucks.Tables["Trucks"].Rows[0]["Remark"]);
 				Assert.Equal(2, trucks.Tables["TruckInsuranceItems"].Rows.Count);
 
-				// 撤消放弃改动，控件显示原值，之后保存不写入
+				// 取消放弃改动，控件显示原值
 				((TextBox)FormDriver.Field(input, "txtRemark")).Text = "又改";
 				FormDriver.Press(input, 9);
 				Assert.Equal("已改", ((TextBox)FormDriver.Field(input, "txtRemark")).Text);
