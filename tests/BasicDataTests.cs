@@ -139,10 +139,11 @@ namespace Bralatia.Truck.Tests
 				FormDriver.Press(form, 8);
 				Assert.True(shown);
 
-				// 删除最后一行并保存；重新打开后不再有
+				// 删除最后一行，点击第一行，保存；重新打开后不再有
 				FormDriver.Press(form, 3);
 				string last = Grid(form)[Grid(form).CurrentRowIndex, 1].ToString();
 				FormDriver.Press(form, 5);
+				Grid(form).CurrentCell = new DataGridCell(0, 1);
 				FormDriver.Press(form, 6);
 				Assert.StartsWith("操作成功", driver.LastMessage);
 				FormDriver.Press(form, 9);

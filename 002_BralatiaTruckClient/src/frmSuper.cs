@@ -32,6 +32,9 @@ namespace Bralatia.Truck.Client
 		//临时行
 		protected DataRow dr = null;
 
+		//已挂上删除处理的表格视图
+		private System.Collections.ArrayList hookedLists = new System.Collections.ArrayList();
+
 		//用于判断是否有错误出现
 		protected bool isError = false;
 		//用于判断Combox是否为新增状态
@@ -314,6 +317,49 @@ namespace Bralatia.Truck.Client
 			{
 				MessageBox.Show(exc.Message,"错误",MessageBoxButtons.OK,MessageBoxIcon.Error);
 			}
+		}
+
+		/// <summary>
+		/// Mono 的 DataGrid 删除最后一行后，当前行仍是已删除的行，再点击、移动或设置当前单元格都会出错：
+		/// 窗体显示时给每个表格绑定的视图挂上处理，删除最后一行后重新绑定表格，回到新的最后一行
+		/// </summary>
+		protected override void OnLoad(EventArgs e)
+		{
+			base.OnLoad(e);
+			HookDataGrids(this);
+		}
+
+		private void HookDataGrids(Control iControl)
+		{
+			foreach(Control control in iControl.Controls)
+			{
+				if(control is DataGrid)
+				{
+					((DataGrid)control).DataSourceChanged += new EventHandler(dataGrid_DataSourceChanged);
+					dataGrid_DataSourceChanged(control, EventArgs.Empty);
+				}
+				HookDataGrids(control);
+			}
+		}
+
+		private void dataGrid_DataSourceChanged(object sender, EventArgs e)
+		{
+			DataGrid grid = (DataGrid)sender;
+			IBindingList list = grid.DataSource as IBindingList;
+			if(list == null || hookedLists.Contains(list))
+				return;
+			hookedLists.Add(list);
+			list.ListChanged += delegate(object source, ListChangedEventArgs args)
+			{
+				if(args.ListChangedType == ListChangedType.ItemDeleted && grid.DataSource == list && grid.CurrentCell.RowNumber >= list.Count)
+				{
+					int columnNumber = grid.CurrentCell.ColumnNumber;
+					grid.DataSource = null;
+					grid.DataSource = list;
+					if(list.Count > 0)
+						grid.CurrentCell = new DataGridCell(list.Count - 1,columnNumber);
+				}
+			};
 		}
 
 		/// <summary>
