@@ -149,7 +149,7 @@ namespace Bralatia.Truck.Tests
 			}
 		}
 
-		// 查询：按车牌号码和日期范围查出单据，双击打开详细资料并打印，再打印列表
+		// 查询：按车牌号码和日期范围查出单据（首日、末日的在内，次日的不在），双击打开详细资料并打印，再打印列表
 		[Theory]
 		[InlineData("GasItems")]
 		[InlineData("TruckUses")]
@@ -164,15 +164,17 @@ namespace Bralatia.Truck.Tests
 				Seed(kind, "S1", "京A001", Day1);
 				Seed(kind, "S2", "京A001", Day2);
 				Seed(kind, "S3", "京A002", Day1);
+				Seed(kind, "S4", "京A001", Day2.AddDays(1));
 				Form form = Open(kind.Query);
 				((TextBox)FormDriver.Field(form, "txtTruckId")).Text = "京A001";
 				((DateTimePicker)FormDriver.Field(form, "dtpStartDate1")).Value = Day1;
-				((DateTimePicker)FormDriver.Field(form, "dtpStartDate2")).Value = Day1;
+				((DateTimePicker)FormDriver.Field(form, "dtpStartDate2")).Value = Day2;
 				((CheckBox)FormDriver.Field(form, "chkDateIgnore")).Checked = false;
 				FormDriver.Press(form, 0);
 				DataView shown = (DataView)((DataGrid)FormDriver.Field(form, "dg")).DataSource;
-				Assert.Equal(1, shown.Count);
+				Assert.Equal(2, shown.Count);
 				Assert.Equal("S1", shown[0][kind.Id]);
+				Assert.Equal("S2", shown[1][kind.Id]);
 				Form detail = null;
 				fd.OnDialog = f => detail = detail ?? f;
 				FormDriver.Call(form, "dg_DoubleClick", form, EventArgs.Empty);
@@ -227,8 +229,8 @@ namespace Bralatia.Truck.Tests
 				Func<DateTime, DateTime, string[]> repairs = (d1, d2) => Ids(new TruckRepairItems().GetTruckRepairItems("", "京A001", "", "-1", "-1", d1, d2, false, "0001"), "TruckRepairItemId");
 				foreach (var query in new[] { gas, uses, costs, repairs })
 				{
-					Assert.Equal(new[] { "S1" }, query(Day1, Day1.AddDays(1)));
-					Assert.Equal(new[] { "S2" }, query(Day2.AddDays(-3), Day2.AddDays(1)));
+					Assert.Equal(new[] { "S1" }, query(Day1, Day1));
+					Assert.Equal(new[] { "S2" }, query(Day2.AddDays(-3), Day2));
 					Assert.Empty(query(Day1.AddDays(1), Day2.AddDays(-1)));
 				}
 			}

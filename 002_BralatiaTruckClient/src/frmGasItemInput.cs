@@ -596,8 +596,8 @@ namespace Bralatia.Truck.Client
 			try
 			{
 				this.Cursor=Cursors.WaitCursor;
-				// 结束日期加一天，使结束当天的加油单也在范围内
-				this.gasItems=this.gasItem.GetGasItems(this.txtGasItemId.Text,this.txtTruckId.Text,txtGasStationName.Text,dtpStartDate1.Value,dtpStartDate2.Value.AddDays(1),chkDateIgnore.Checked,assist.CompanyId,"GasItems");
+				// 单据日期只到天，Between 含结束日期当天的加油单
+				this.gasItems=this.gasItem.GetGasItems(this.txtGasItemId.Text,this.txtTruckId.Text,txtGasStationName.Text,dtpStartDate1.Value,dtpStartDate2.Value,chkDateIgnore.Checked,assist.CompanyId,"GasItems");
 				this.Cursor=Cursors.Default;
 			}
 			catch(Exception excep)

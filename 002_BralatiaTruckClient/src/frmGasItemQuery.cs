@@ -480,11 +480,10 @@ namespace Bralatia.Truck.Client
 					try
 					{
 						this.Cursor=Cursors.WaitCursor;
-						// The end picker gets one day added so the whole end day falls inside the
-						// range; picking 2024-03-05 to 2024-03-05 passes 03-05 00:00 and 03-06
-						// 00:00. The dates are still passed when chkDateIgnore is checked, so the
-						// flag alone decides whether they filter.
-						this.gasItems=this.gasItem.GetGasItems(this.txtGasItemId.Text,this.txtTruckId.Text,txtGasStationName.Text,dtpStartDate1.Value,dtpStartDate2.Value.AddDays(1),chkDateIgnore.Checked,assist.CompanyId);
+						// A slip's date is a whole day and Between includes both ends, so the end
+						// date is passed as picked. The dates are still passed when chkDateIgnore
+						// is checked, so the flag alone decides whether they filter.
+						this.gasItems=this.gasItem.GetGasItems(this.txtGasItemId.Text,this.txtTruckId.Text,txtGasStationName.Text,dtpStartDate1.Value,dtpStartDate2.Value,chkDateIgnore.Checked,assist.CompanyId);
 						this.Cursor=Cursors.Default;
 					}
 					catch(Exception excep)
@@ -673,7 +672,7 @@ namespace Bralatia.Truck.Client
 				try
 				{
 					this.Cursor=Cursors.WaitCursor;
-					this.gasItems=this.gasItem.GetGasItems(this.txtGasItemId.Text,this.txtTruckId.Text,txtGasStationName.Text,dtpStartDate1.Value,dtpStartDate2.Value.AddDays(1),chkDateIgnore.Checked,assist.CompanyId);
+					this.gasItems=this.gasItem.GetGasItems(this.txtGasItemId.Text,this.txtTruckId.Text,txtGasStationName.Text,dtpStartDate1.Value,dtpStartDate2.Value,chkDateIgnore.Checked,assist.CompanyId);
 					this.Cursor=Cursors.Default;
 				}
 				catch(Exception excep)

@@ -624,8 +624,8 @@ namespace Bralatia.Truck.Client
 			try
 			{
 				this.Cursor=Cursors.WaitCursor;
-				// 结束日期加一天，使结束当天的费用单也在范围内
-				this.truckCostItems=truckCostItem.GetTruckCostItems(txtTruckCostItemId.Text, txtTruckId.Text, txtCostId.Text, dtpStartDate1.Value, dtpStartDate2.Value.AddDays(1), chkDateIgnore.Checked, assist.CompanyId, "TruckCostItems");
+				// 单据日期只到天，Between 含结束日期当天的费用单
+				this.truckCostItems=truckCostItem.GetTruckCostItems(txtTruckCostItemId.Text, txtTruckId.Text, txtCostId.Text, dtpStartDate1.Value, dtpStartDate2.Value, chkDateIgnore.Checked, assist.CompanyId, "TruckCostItems");
 				this.Cursor=Cursors.Default;
 			}
 			catch(Exception excep)

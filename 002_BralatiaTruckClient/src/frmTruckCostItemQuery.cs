@@ -690,11 +690,10 @@ namespace Bralatia.Truck.Client
                     try
                     {
                         this.Cursor = Cursors.WaitCursor;
-                        // The day after the chosen end date is sent as the upper bound, so picking
-                        // day N sends day N+1 and records dated on the end day itself can fall
-                        // inside the range. The last argument passes the mode text, so it must
-                        // match the strings added in the Load handler.
-                        truckCostItems = truckCostItem.GetTruckCostItems(txtTruckCostItemId.Text, txtTruckId.Text, txtCostId.Text, dtpStartDate1.Value, dtpStartDate2.Value.AddDays(1), chkDateIgnore.Checked, assist.CompanyId,"", cboQueryType.SelectedItem.ToString());
+                        // A slip's date is a whole day and Between includes both ends, so the end
+                        // date is passed as picked. The last argument passes the mode text, so it
+                        // must match the strings added in the Load handler.
+                        truckCostItems = truckCostItem.GetTruckCostItems(txtTruckCostItemId.Text, txtTruckId.Text, txtCostId.Text, dtpStartDate1.Value, dtpStartDate2.Value, chkDateIgnore.Checked, assist.CompanyId,"", cboQueryType.SelectedItem.ToString());
                         this.Cursor = Cursors.Default;
                     }
                     catch (Exception ex)
@@ -927,7 +926,7 @@ namespace Bralatia.Truck.Client
                     // This repeats query button 0 and runs only while that button is enabled. Any
                     // change to the query, its arguments or its result handling has to be made in
                     // both places.
-                    truckCostItems = truckCostItem.GetTruckCostItems(txtTruckCostItemId.Text, txtTruckId.Text, txtCostId.Text, dtpStartDate1.Value, dtpStartDate2.Value.AddDays(1), chkDateIgnore.Checked, assist.CompanyId, "", cboQueryType.SelectedItem.ToString());
+                    truckCostItems = truckCostItem.GetTruckCostItems(txtTruckCostItemId.Text, txtTruckId.Text, txtCostId.Text, dtpStartDate1.Value, dtpStartDate2.Value, chkDateIgnore.Checked, assist.CompanyId, "", cboQueryType.SelectedItem.ToString());
                     this.Cursor = Cursors.Default;
                 }
                 catch (Exception ex)

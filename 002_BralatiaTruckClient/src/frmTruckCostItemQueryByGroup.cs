@@ -450,11 +450,10 @@ namespace Bralatia.Truck.Client
                     try
                     {
                         Cursor = Cursors.WaitCursor;
-                        // The end date gets one day added so the whole last day is included. For
-                        // example, picking 2 to 5 passes an upper bound of the start of day 6,
-                        // assuming the data layer treats it as exclusive. The grouping choice is
-                        // not passed here; the same detail query feeds both report layouts.
-                        truckCostItems = truckCostItem.GetTruckCostItems(txtTruckCostItemId.Text, txtTruckId.Text, txtCostId.Text, dtpStartDate1.Value, dtpStartDate2.Value.AddDays(1), chkDateIgnore.Checked, assist.CompanyId,"","按明细查询");
+                        // A slip's date is a whole day and Between includes both ends, so the end
+                        // date is passed as picked. The grouping choice is not passed here; the
+                        // same detail query feeds both report layouts.
+                        truckCostItems = truckCostItem.GetTruckCostItems(txtTruckCostItemId.Text, txtTruckId.Text, txtCostId.Text, dtpStartDate1.Value, dtpStartDate2.Value, chkDateIgnore.Checked, assist.CompanyId,"","按明细查询");
                         Cursor = Cursors.Default;
                     }
                     catch (Exception err)
@@ -603,7 +602,7 @@ namespace Bralatia.Truck.Client
                     // Same flow as toolbar button 0, but guarded by that button's Enabled state so
                     // a disabled query cannot be run this way. On failure it uses return where the
                     // toolbar handler uses break.
-                    truckCostItems = truckCostItem.GetTruckCostItems(txtTruckCostItemId.Text, txtTruckId.Text, txtCostId.Text, dtpStartDate1.Value, dtpStartDate2.Value.AddDays(1), chkDateIgnore.Checked, assist.CompanyId, "", "按明细查询");
+                    truckCostItems = truckCostItem.GetTruckCostItems(txtTruckCostItemId.Text, txtTruckId.Text, txtCostId.Text, dtpStartDate1.Value, dtpStartDate2.Value, chkDateIgnore.Checked, assist.CompanyId, "", "按明细查询");
                     Cursor = Cursors.Default;
                 }
                 catch (Exception err)

@@ -576,8 +576,8 @@ namespace Bralatia.Truck.Client
 			try
 			{
 				this.Cursor=Cursors.WaitCursor;
-				// 结束日期加一天，使结束当天的维修单也在范围内
-				this.truckRepairItems=this.truckRepairItem.GetTruckRepairItems(this.txtTruckRepairItemId.Text,this.txtTruckId.Text,cboTruckRepairName.Text,GetFlag(cboTruckRepairItemIsRegular),GetFlag(cboTruckRepairItemIsOk),dtpStartDate1.Value,dtpStartDate2.Value.AddDays(1),chkDateIgnore.Checked,assist.CompanyId,"TruckRepairItems");
+				// 单据日期只到天，Between 含结束日期当天的维修单
+				this.truckRepairItems=this.truckRepairItem.GetTruckRepairItems(this.txtTruckRepairItemId.Text,this.txtTruckId.Text,cboTruckRepairName.Text,GetFlag(cboTruckRepairItemIsRegular),GetFlag(cboTruckRepairItemIsOk),dtpStartDate1.Value,dtpStartDate2.Value,chkDateIgnore.Checked,assist.CompanyId,"TruckRepairItems");
 				this.Cursor=Cursors.Default;
 			}
 			catch(Exception excep)

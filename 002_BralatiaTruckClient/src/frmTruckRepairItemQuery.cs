@@ -494,11 +494,10 @@ namespace Bralatia.Truck.Client
 					try
 					{
 						this.Cursor=Cursors.WaitCursor;
-						// The end picker gets one day added so the whole end day falls inside the
-						// range; picking 2024-03-05 to 2024-03-05 passes 03-05 00:00 and 03-06
-						// 00:00. The dates are still passed when chkDateIgnore is checked, so the
-						// flag alone decides whether they filter.
-						this.truckRepairItems=this.truckRepairItem.GetTruckRepairItems(this.txtTruckRepairItemId.Text,this.txtTruckId.Text,cboTruckRepairName.Text,GetFlag(cboTruckRepairItemIsRegular),GetFlag(cboTruckRepairItemIsOk),dtpStartDate1.Value,dtpStartDate2.Value.AddDays(1),chkDateIgnore.Checked,assist.CompanyId);
+						// A slip's date is a whole day and Between includes both ends, so the end
+						// date is passed as picked. The dates are still passed when chkDateIgnore
+						// is checked, so the flag alone decides whether they filter.
+						this.truckRepairItems=this.truckRepairItem.GetTruckRepairItems(this.txtTruckRepairItemId.Text,this.txtTruckId.Text,cboTruckRepairName.Text,GetFlag(cboTruckRepairItemIsRegular),GetFlag(cboTruckRepairItemIsOk),dtpStartDate1.Value,dtpStartDate2.Value,chkDateIgnore.Checked,assist.CompanyId);
 						this.Cursor=Cursors.Default;
 					}
 					catch(Exception excep)
@@ -687,7 +686,7 @@ namespace Bralatia.Truck.Client
 				try
 				{
 					this.Cursor=Cursors.WaitCursor;
-					this.truckRepairItems=this.truckRepairItem.GetTruckRepairItems(this.txtTruckRepairItemId.Text,this.txtTruckId.Text,cboTruckRepairName.Text,GetFlag(cboTruckRepairItemIsRegular),GetFlag(cboTruckRepairItemIsOk),dtpStartDate1.Value,dtpStartDate2.Value.AddDays(1),chkDateIgnore.Checked,assist.CompanyId);
+					this.truckRepairItems=this.truckRepairItem.GetTruckRepairItems(this.txtTruckRepairItemId.Text,this.txtTruckId.Text,cboTruckRepairName.Text,GetFlag(cboTruckRepairItemIsRegular),GetFlag(cboTruckRepairItemIsOk),dtpStartDate1.Value,dtpStartDate2.Value,chkDateIgnore.Checked,assist.CompanyId);
 					this.Cursor=Cursors.Default;
 				}
 				catch(Exception excep)

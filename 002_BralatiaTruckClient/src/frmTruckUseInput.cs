@@ -952,8 +952,8 @@ namespace Bralatia.Truck.Client
 			try
 			{
 				this.Cursor=Cursors.WaitCursor;
-				// 结束日期加一天，使结束当天的出车单也在范围内
-				this.truckUses=truckUse.GetTruckUses(txtTruckUseId.Text,txtTruckId.Text,txtDepartmentId.Text,txtDriverId.Text,txtTruckUseTypeName.Text,dtpStartDate1.Value,dtpStartDate2.Value.AddDays(1),chkDateIgnore.Checked,assist.CompanyId,"TruckUses");
+				// 单据日期只到天，Between 含结束日期当天的出车单
+				this.truckUses=truckUse.GetTruckUses(txtTruckUseId.Text,txtTruckId.Text,txtDepartmentId.Text,txtDriverId.Text,txtTruckUseTypeName.Text,dtpStartDate1.Value,dtpStartDate2.Value,chkDateIgnore.Checked,assist.CompanyId,"TruckUses");
 				this.Cursor=Cursors.Default;
 			}
 			catch(Exception excep)

@@ -748,10 +748,10 @@ namespace Bralatia.Truck.Client
 					try
 					{
 						Cursor = Cursors.WaitCursor;
-						// The end date gets one day added so the whole last chosen day falls
-						// inside the range. Picking the same day for both ends covers that full
-						// day; chkDateIgnore, checked by default, is passed along as well.
-						truckUses = truckUse.GetTruckUses(txtTruckUseId.Text,txtTruckId.Text,txtDepartmentId.Text,txtDriverId.Text,txtTruckUseTypeName.Text,dtpStartDate1.Value,dtpStartDate2.Value.AddDays(1),chkDateIgnore.Checked,assist.CompanyId);	
+						// A trip's date is a whole day (its time has its own column) and Between
+						// includes both ends, so the end date is passed as picked;
+						// chkDateIgnore, checked by default, is passed along as well.
+						truckUses = truckUse.GetTruckUses(txtTruckUseId.Text,txtTruckId.Text,txtDepartmentId.Text,txtDriverId.Text,txtTruckUseTypeName.Text,dtpStartDate1.Value,dtpStartDate2.Value,chkDateIgnore.Checked,assist.CompanyId);	
 						Cursor = Cursors.Default;
 					}
 					catch(Exception err)
@@ -941,7 +941,7 @@ namespace Bralatia.Truck.Client
 					// This repeats the query step of toolbar button 0 and runs only while that
 					// button is enabled, so a second trigger after a successful query does nothing
 					// until the form is reset.
-					truckUses = truckUse.GetTruckUses(txtTruckUseId.Text,txtTruckId.Text,txtDepartmentId.Text,txtDriverId.Text,txtTruckUseTypeName.Text,dtpStartDate1.Value,dtpStartDate2.Value.AddDays(1),chkDateIgnore.Checked,assist.CompanyId);	
+					truckUses = truckUse.GetTruckUses(txtTruckUseId.Text,txtTruckId.Text,txtDepartmentId.Text,txtDriverId.Text,txtTruckUseTypeName.Text,dtpStartDate1.Value,dtpStartDate2.Value,chkDateIgnore.Checked,assist.CompanyId);	
 					Cursor = Cursors.Default;
 				}
 				catch(Exception err)
