@@ -212,6 +212,27 @@ namespace Bralatia.Truck.Tests
 			}
 		}
 
+		// 费用单录入：1,000 以上的金额在表格中按显示的文字改一位后保存
+		[Fact]
+		public void CostInputScreenSavesEditedAmountOver1000()
+		{
+			using (new TestDatabase())
+			using (var fd = new FormDriver())
+			{
+				Kind kind = Get("TruckCostItems");
+				Seed(kind, "S1", "京A001", Day1, 1234.56m);
+				Form form = Open(kind.Input);
+				FormDriver.Press(form, 0);
+				DataGrid dg = (DataGrid)FormDriver.Field(form, "dg");
+				dg.CurrentCell = new DataGridCell(0, 4);
+				TextBox box = ((DataGridTextBoxColumn)dg.TableStyles[0].GridColumnStyles[4]).TextBox;
+				box.Text = box.Text.Replace("56", "57");
+				FormDriver.Press(form, 8);
+				Assert.Contains("成功", fd.LastMessage);
+				Assert.Equal(1234.57, Convert.ToDouble(kind.Read().Tables["TruckCostItems"].Rows[0]["TruckCostItemSum"]));
+			}
+		}
+
 		// 每种单据按包含其日期的范围能查到，按不包含的范围查不到
 		[Fact]
 		public void SlipsAreFoundByDateRangeThatHoldsThem()

@@ -205,8 +205,6 @@ namespace Bralatia.Truck.Client
 			t6.Width = 80;
 			t6.NullText = "";
 			t6.Alignment = HorizontalAlignment.Right;
-			// Amounts use two decimals, as the total box does.
-			t6.Format = "N2";
 
 			DataGridTextBoxColumn t7 = new DataGridTextBoxColumn();
 			t7.HeaderText = "备注信息";
