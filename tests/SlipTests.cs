@@ -91,7 +91,7 @@ namespace Bralatia.Truck.Tests
 			Assert.Contains("成功", iKind.Update(ds));
 		}
 
-		// 新增：新增一张单据，填上车牌号码后保存
+		// 新增：新增一张单据，在表格中填上备注信息后按 Tab，再新增一张，保存：备注信息只在第一张上
 		[Theory]
 		[InlineData("GasItems")]
 		[InlineData("TruckUses")]
@@ -106,9 +106,22 @@ namespace Bralatia.Truck.Tests
 				Form form = Open(kind.New);
 				FormDriver.Press(form, 0);
 				Fill(Slips(form, kind).Rows[0], "京A001", Day1);
+				DataGrid dg = (DataGrid)FormDriver.Field(form, "dg");
+				DataGridTextBoxColumn remark = (DataGridTextBoxColumn)dg.TableStyles[0].GridColumnStyles["Remark"];
+				int column = dg.TableStyles[0].GridColumnStyles.IndexOf(remark);
+				dg.CurrentCell = new DataGridCell(0, column);
+				remark.TextBox.Text = "备注";
+				dg.CurrentCell = new DataGridCell(0, 0);
+				// 在 Mono 下 Tab 的字符随后送到刚离开的编辑框
+				FormDriver.Call(remark.TextBox, "OnKeyPress", new KeyPressEventArgs('\t'));
+				FormDriver.Press(form, 0);
+				Fill(Slips(form, kind).Rows[1], "京A002", Day1);
+				dg.CurrentCell = new DataGridCell(1, column);
 				FormDriver.Press(form, 1);
 				Assert.Contains("成功", Assert.Single(fd.Messages));
-				Assert.Equal("京A001", kind.Read().Tables[iTable].Rows[0]["TruckId"]);
+				DataTable saved = kind.Read().Tables[iTable];
+				Assert.Equal(new object[] { "京A001", "备注", "京A002", "" },
+					new[] { saved.Rows[0]["TruckId"], saved.Rows[0]["Remark"], saved.Rows[1]["TruckId"], saved.Rows[1]["Remark"] });
 				FormDriver.Press(form, 4);
 				Assert.False(form.Visible);
 			}

@@ -309,6 +309,25 @@ namespace Bralatia.Truck.Client
 		}
 
 		/// <summary>
+		/// 表格加入列的编辑框时接上 dgTextBox_KeyPress
+		/// </summary>
+		protected virtual void dg_ControlAdded(object sender, ControlEventArgs e)
+		{
+			if(e.Control is DataGridTextBox)
+				e.Control.KeyPress += new KeyPressEventHandler(this.dgTextBox_KeyPress);
+		}
+
+		/// <summary>
+		/// Mono 的 DataGrid 按 Tab 移到下一格后，才把 Tab 字符送给刚离开的（已隐藏的）编辑框，
+		/// 编辑框因此算作修改中，表格横向滚动到该列时会把它的旧文字写入别的行：恢复为未修改
+		/// </summary>
+		private void dgTextBox_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			if(!((Control)sender).Visible)
+				((DataGridTextBox)sender).IsInEditOrNavigateMode = true;
+		}
+
+		/// <summary>
 		/// 更改操作者和操作时间
 		/// </summary>
 		/// <param name="iDataSet">输入：DataSet</param>

@@ -35,6 +35,7 @@ namespace Bralatia.Truck.Client
 			// Windows 窗体设计器支持所必需的
 			//
 			InitializeComponent();
+			this.dg.ControlAdded += new ControlEventHandler(this.dg_ControlAdded);
 		}
 
 		/// <summary>
