@@ -127,7 +127,7 @@ namespace Bralatia.Truck.Tests
 			}
 		}
 
-		// 录入：查出单据，修改一张、新增一张并保存，再删除新增的一张并保存
+		// 录入：查出单据，修改一张、新增一张并保存，再删除新增的一张并保存，再重查
 		[Theory]
 		[InlineData("GasItems")]
 		[InlineData("TruckUses")]
@@ -159,6 +159,14 @@ namespace Bralatia.Truck.Tests
 				Assert.All(fd.Messages, t => Assert.Contains("成功", t));
 				Assert.Equal(1, saved.Rows.Count);
 				Assert.Equal("S1", saved.Rows[0][kind.Id]);
+
+				// 表格有焦点时重查，再点别处，再点表格
+				DataGrid dg = (DataGrid)FormDriver.Field(form, "dg");
+				dg.Focus();
+				FormDriver.Press(form, 1);
+				((TextBox)FormDriver.Field(form, "txtTruckId")).Focus();
+				dg.Focus();
+				Assert.Equal(2, fd.Messages.Count);
 			}
 		}
 

@@ -565,8 +565,12 @@ namespace Bralatia.Truck.Client
 		//表格只在有费用单时绑定：Mono 的表格绑定过空表以后不能再改变当前行
 		private void BindGrid()
 		{
+			//没有单据时停用表格，并把焦点移开：Mono 的表格去掉数据源后，进入、离开表格都会出错
+			this.dg.Enabled=CountUnDeletedRecord(truckCostItems,"TruckCostItems")!=0;
+			if(!this.dg.Enabled&&this.dg.ContainsFocus)
+				this.txtNavigation.Focus();
 			this.dg.DataSource=null;
-			if(CountUnDeletedRecord(truckCostItems,"TruckCostItems")!=0)
+			if(this.dg.Enabled)
 				this.dg.DataSource=dv;
 		}
 
