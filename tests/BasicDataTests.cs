@@ -139,14 +139,15 @@ namespace Bralatia.Truck.Tests
 				FormDriver.Press(form, 8);
 				Assert.True(shown);
 
-				// 删除并保存；重新打开后不再有
-				Grid(form).CurrentCell = new DataGridCell(Find(form, 1, "改过的记录"), 1);
+				// 删除最后一行并保存；重新打开后不再有
+				FormDriver.Press(form, 3);
+				string last = Grid(form)[Grid(form).CurrentRowIndex, 1].ToString();
 				FormDriver.Press(form, 5);
 				FormDriver.Press(form, 6);
 				Assert.StartsWith("操作成功", driver.LastMessage);
 				FormDriver.Press(form, 9);
 				form = Open(main, iMenuItem);
-				Assert.Equal(-1, Find(form, 1, "改过的记录"));
+				Assert.Equal(-1, Find(form, 1, last));
 				FormDriver.Press(form, 9);
 				Assert.All(driver.Messages, m => Assert.StartsWith("操作成功", m));
 			}
@@ -179,8 +180,26 @@ namespace Bralatia.Truck.Tests
 				Button search = (Button)FormDriver.Field(form, "btnSearch");
 				if (search.Visible)
 				{
-					driver.OnDialog = delegate(Form f) { FormDriver.Call(f, "dg_DoubleClick", null, EventArgs.Empty); };
+					// 在选择窗体的查询框输入：焦点留在查询框，可以接着输入；没有相符的记录后清除条件，记录重新显示
+					bool typing = true, shown = true;
+					driver.OnDialog = delegate(Form f)
+					{
+						if (f is frmSuperChild3Child0)
+							foreach (Control query in ((GroupBox)FormDriver.Field(f, "gbQuery")).Controls)
+								if (query is TextBox)
+								{
+									query.Focus();
+									query.Text = "上";
+									typing = query.Focused;
+									query.Text = "无";
+									query.Text = "";
+									shown = ((DataGrid)FormDriver.Field(f, "dg")).VisibleRowCount > 0;
+									break;
+								}
+						FormDriver.Call(f, "dg_DoubleClick", null, EventArgs.Empty);
+					};
 					search.PerformClick();
+					Assert.True(typing && shown);
 					Assert.NotEqual("", Grid(form)[row, 2].ToString());
 				}
 				else

@@ -104,6 +104,24 @@ namespace Bralatia.Truck.Client
 		}
 		#endregion
 
+		// Mono 的表格在过滤后把焦点移进表格，过滤成空表以后也不再显示记录：
+		// 查询框的文字改变后（子窗体已过滤）重新绑定表格，焦点放回查询框
+		protected override void OnLoad(EventArgs e)
+		{
+			base.OnLoad(e);
+			foreach(Control control in gbQuery.Controls)
+				if(control is TextBox)
+					control.TextChanged += new EventHandler(QueryTextChanged);
+		}
+
+		private void QueryTextChanged(object sender, EventArgs e)
+		{
+			object source = dg.DataSource;
+			dg.DataSource = null;
+			dg.DataSource = source;
+			((Control)sender).Focus();
+		}
+
 		/// <summary>
 		/// 按一列过滤数据视图的条件：查询值为空时显示全部记录，否则显示该列包含查询值的记录。
 		/// </summary>
