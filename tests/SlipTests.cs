@@ -91,7 +91,7 @@ namespace Bralatia.Truck.Tests
 			Assert.Contains("成功", iKind.Update(ds));
 		}
 
-		// 新增：新增一张单据，填上车牌号码后保存
+		// 新增：新增一张单据，在表格中填上备注信息后按 Tab，再新增一张，保存：备注信息只在第一张上
 		[Theory]
 		[InlineData("GasItems")]
 		[InlineData("TruckUses")]
@@ -106,15 +106,28 @@ namespace Bralatia.Truck.Tests
 				Form form = Open(kind.New);
 				FormDriver.Press(form, 0);
 				Fill(Slips(form, kind).Rows[0], "京A001", Day1);
+				DataGrid dg = (DataGrid)FormDriver.Field(form, "dg");
+				DataGridTextBoxColumn remark = (DataGridTextBoxColumn)dg.TableStyles[0].GridColumnStyles["Remark"];
+				int column = dg.TableStyles[0].GridColumnStyles.IndexOf(remark);
+				dg.CurrentCell = new DataGridCell(0, column);
+				remark.TextBox.Text = "备注";
+				dg.CurrentCell = new DataGridCell(0, 0);
+				// 在 Mono 下 Tab 的字符随后送到刚离开的编辑框
+				FormDriver.Call(remark.TextBox, "OnKeyPress", new KeyPressEventArgs('\t'));
+				FormDriver.Press(form, 0);
+				Fill(Slips(form, kind).Rows[1], "京A002", Day1);
+				dg.CurrentCell = new DataGridCell(1, column);
 				FormDriver.Press(form, 1);
 				Assert.Contains("成功", Assert.Single(fd.Messages));
-				Assert.Equal("京A001", kind.Read().Tables[iTable].Rows[0]["TruckId"]);
+				DataTable saved = kind.Read().Tables[iTable];
+				Assert.Equal(new object[] { "京A001", "备注", "京A002", "" },
+					new[] { saved.Rows[0]["TruckId"], saved.Rows[0]["Remark"], saved.Rows[1]["TruckId"], saved.Rows[1]["Remark"] });
 				FormDriver.Press(form, 4);
 				Assert.False(form.Visible);
 			}
 		}
 
-		// 录入：查出单据，修改一张、新增一张并保存，再删除新增的一张并保存
+		// 录入：查出单据，修改一张、新增一张并保存，再删除新增的一张并保存，再重查
 		[Theory]
 		[InlineData("GasItems")]
 		[InlineData("TruckUses")]
@@ -146,10 +159,18 @@ namespace Bralatia.Truck.Tests
 				Assert.All(fd.Messages, t => Assert.Contains("成功", t));
 				Assert.Equal(1, saved.Rows.Count);
 				Assert.Equal("S1", saved.Rows[0][kind.Id]);
+
+				// 表格有焦点时重查，再点别处，再点表格
+				DataGrid dg = (DataGrid)FormDriver.Field(form, "dg");
+				dg.Focus();
+				FormDriver.Press(form, 1);
+				((TextBox)FormDriver.Field(form, "txtTruckId")).Focus();
+				dg.Focus();
+				Assert.Equal(2, fd.Messages.Count);
 			}
 		}
 
-		// 查询：按车牌号码和日期范围查出单据，双击打开详细资料并打印，再打印列表
+		// 查询：按车牌号码和日期范围查出单据（首日、末日的在内，次日的不在），双击打开详细资料并打印，再打印列表
 		[Theory]
 		[InlineData("GasItems")]
 		[InlineData("TruckUses")]
@@ -164,15 +185,17 @@ namespace Bralatia.Truck.Tests
 				Seed(kind, "S1", "京A001", Day1);
 				Seed(kind, "S2", "京A001", Day2);
 				Seed(kind, "S3", "京A002", Day1);
+				Seed(kind, "S4", "京A001", Day2.AddDays(1));
 				Form form = Open(kind.Query);
 				((TextBox)FormDriver.Field(form, "txtTruckId")).Text = "京A001";
 				((DateTimePicker)FormDriver.Field(form, "dtpStartDate1")).Value = Day1;
-				((DateTimePicker)FormDriver.Field(form, "dtpStartDate2")).Value = Day1;
+				((DateTimePicker)FormDriver.Field(form, "dtpStartDate2")).Value = Day2;
 				((CheckBox)FormDriver.Field(form, "chkDateIgnore")).Checked = false;
 				FormDriver.Press(form, 0);
 				DataView shown = (DataView)((DataGrid)FormDriver.Field(form, "dg")).DataSource;
-				Assert.Equal(1, shown.Count);
+				Assert.Equal(2, shown.Count);
 				Assert.Equal("S1", shown[0][kind.Id]);
+				Assert.Equal("S2", shown[1][kind.Id]);
 				Form detail = null;
 				fd.OnDialog = f => detail = detail ?? f;
 				FormDriver.Call(form, "dg_DoubleClick", form, EventArgs.Empty);
@@ -210,6 +233,27 @@ namespace Bralatia.Truck.Tests
 			}
 		}
 
+		// 费用单录入：1,000 以上的金额在表格中按显示的文字改一位后保存
+		[Fact]
+		public void CostInputScreenSavesEditedAmountOver1000()
+		{
+			using (new TestDatabase())
+			using (var fd = new FormDriver())
+			{
+				Kind kind = Get("TruckCostItems");
+				Seed(kind, "S1", "京A001", Day1, 1234.56m);
+				Form form = Open(kind.Input);
+				FormDriver.Press(form, 0);
+				DataGrid dg = (DataGrid)FormDriver.Field(form, "dg");
+				dg.CurrentCell = new DataGridCell(0, 4);
+				TextBox box = ((DataGridTextBoxColumn)dg.TableStyles[0].GridColumnStyles[4]).TextBox;
+				box.Text = box.Text.Replace("56", "57");
+				FormDriver.Press(form, 8);
+				Assert.Contains("成功", fd.LastMessage);
+				Assert.Equal(1234.57, Convert.ToDouble(kind.Read().Tables["TruckCostItems"].Rows[0]["TruckCostItemSum"]));
+			}
+		}
+
 		// 每种单据按包含其日期的范围能查到，按不包含的范围查不到
 		[Fact]
 		public void SlipsAreFoundByDateRangeThatHoldsThem()
@@ -227,8 +271,8 @@ namespace Bralatia.Truck.Tests
 				Func<DateTime, DateTime, string[]> repairs = (d1, d2) => Ids(new TruckRepairItems().GetTruckRepairItems("", "京A001", "", "-1", "-1", d1, d2, false, "0001"), "TruckRepairItemId");
 				foreach (var query in new[] { gas, uses, costs, repairs })
 				{
-					Assert.Equal(new[] { "S1" }, query(Day1, Day1.AddDays(1)));
-					Assert.Equal(new[] { "S2" }, query(Day2.AddDays(-3), Day2.AddDays(1)));
+					Assert.Equal(new[] { "S1" }, query(Day1, Day1));
+					Assert.Equal(new[] { "S2" }, query(Day2.AddDays(-3), Day2));
 					Assert.Empty(query(Day1.AddDays(1), Day2.AddDays(-1)));
 				}
 			}

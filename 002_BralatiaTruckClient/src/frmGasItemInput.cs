@@ -544,8 +544,12 @@ namespace Bralatia.Truck.Client
 		//表格只在有加油单时绑定：Mono 的表格绑定过空表以后不能再改变当前行
 		private void BindGrid()
 		{
+			//没有单据时停用表格，并把焦点移开：Mono 的表格去掉数据源后，进入、离开表格都会出错
+			this.dg.Enabled=CountUnDeletedRecord(gasItems,"GasItems")!=0;
+			if(!this.dg.Enabled&&this.dg.ContainsFocus)
+				this.txtNavigation.Focus();
 			this.dg.DataSource=null;
-			if(CountUnDeletedRecord(gasItems,"GasItems")!=0)
+			if(this.dg.Enabled)
 				this.dg.DataSource=dv;
 		}
 
@@ -596,8 +600,8 @@ namespace Bralatia.Truck.Client
 			try
 			{
 				this.Cursor=Cursors.WaitCursor;
-				// 结束日期加一天，使结束当天的加油单也在范围内
-				this.gasItems=this.gasItem.GetGasItems(this.txtGasItemId.Text,this.txtTruckId.Text,txtGasStationName.Text,dtpStartDate1.Value,dtpStartDate2.Value.AddDays(1),chkDateIgnore.Checked,assist.CompanyId,"GasItems");
+				// 单据日期只到天，Between 含结束日期当天的加油单
+				this.gasItems=this.gasItem.GetGasItems(this.txtGasItemId.Text,this.txtTruckId.Text,txtGasStationName.Text,dtpStartDate1.Value,dtpStartDate2.Value,chkDateIgnore.Checked,assist.CompanyId,"GasItems");
 				this.Cursor=Cursors.Default;
 			}
 			catch(Exception excep)

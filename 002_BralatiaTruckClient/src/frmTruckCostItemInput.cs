@@ -391,8 +391,6 @@ namespace Bralatia.Truck.Client
 			t6.Width = 80;
 			t6.NullText = "";
 			t6.Alignment = HorizontalAlignment.Right;
-			// Amounts use two decimals, as the total box does.
-			t6.Format = "N2";
 
 			DataGridTextBoxColumn t7 = new DataGridTextBoxColumn();
 			t7.HeaderText = "备注信息";
@@ -567,8 +565,12 @@ namespace Bralatia.Truck.Client
 		//表格只在有费用单时绑定：Mono 的表格绑定过空表以后不能再改变当前行
 		private void BindGrid()
 		{
+			//没有单据时停用表格，并把焦点移开：Mono 的表格去掉数据源后，进入、离开表格都会出错
+			this.dg.Enabled=CountUnDeletedRecord(truckCostItems,"TruckCostItems")!=0;
+			if(!this.dg.Enabled&&this.dg.ContainsFocus)
+				this.txtNavigation.Focus();
 			this.dg.DataSource=null;
-			if(CountUnDeletedRecord(truckCostItems,"TruckCostItems")!=0)
+			if(this.dg.Enabled)
 				this.dg.DataSource=dv;
 		}
 
@@ -624,8 +626,8 @@ namespace Bralatia.Truck.Client
 			try
 			{
 				this.Cursor=Cursors.WaitCursor;
-				// 结束日期加一天，使结束当天的费用单也在范围内
-				this.truckCostItems=truckCostItem.GetTruckCostItems(txtTruckCostItemId.Text, txtTruckId.Text, txtCostId.Text, dtpStartDate1.Value, dtpStartDate2.Value.AddDays(1), chkDateIgnore.Checked, assist.CompanyId, "TruckCostItems");
+				// 单据日期只到天，Between 含结束日期当天的费用单
+				this.truckCostItems=truckCostItem.GetTruckCostItems(txtTruckCostItemId.Text, txtTruckId.Text, txtCostId.Text, dtpStartDate1.Value, dtpStartDate2.Value, chkDateIgnore.Checked, assist.CompanyId, "TruckCostItems");
 				this.Cursor=Cursors.Default;
 			}
 			catch(Exception excep)

@@ -524,8 +524,12 @@ namespace Bralatia.Truck.Client
 		//表格只在有维修单时绑定：Mono 的表格绑定过空表以后不能再改变当前行
 		private void BindGrid()
 		{
+			//没有单据时停用表格，并把焦点移开：Mono 的表格去掉数据源后，进入、离开表格都会出错
+			this.dg.Enabled=CountUnDeletedRecord(truckRepairItems,"TruckRepairItems")!=0;
+			if(!this.dg.Enabled&&this.dg.ContainsFocus)
+				this.txtNavigation.Focus();
 			this.dg.DataSource=null;
-			if(CountUnDeletedRecord(truckRepairItems,"TruckRepairItems")!=0)
+			if(this.dg.Enabled)
 				this.dg.DataSource=dv;
 		}
 
@@ -576,8 +580,8 @@ namespace Bralatia.Truck.Client
 			try
 			{
 				this.Cursor=Cursors.WaitCursor;
-				// 结束日期加一天，使结束当天的维修单也在范围内
-				this.truckRepairItems=this.truckRepairItem.GetTruckRepairItems(this.txtTruckRepairItemId.Text,this.txtTruckId.Text,cboTruckRepairName.Text,GetFlag(cboTruckRepairItemIsRegular),GetFlag(cboTruckRepairItemIsOk),dtpStartDate1.Value,dtpStartDate2.Value.AddDays(1),chkDateIgnore.Checked,assist.CompanyId,"TruckRepairItems");
+				// 单据日期只到天，Between 含结束日期当天的维修单
+				this.truckRepairItems=this.truckRepairItem.GetTruckRepairItems(this.txtTruckRepairItemId.Text,this.txtTruckId.Text,cboTruckRepairName.Text,GetFlag(cboTruckRepairItemIsRegular),GetFlag(cboTruckRepairItemIsOk),dtpStartDate1.Value,dtpStartDate2.Value,chkDateIgnore.Checked,assist.CompanyId,"TruckRepairItems");
 				this.Cursor=Cursors.Default;
 			}
 			catch(Exception excep)

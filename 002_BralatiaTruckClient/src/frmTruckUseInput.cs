@@ -900,8 +900,12 @@ namespace Bralatia.Truck.Client
 		//表格只在有出车单时绑定：Mono 的表格绑定过空表以后不能再改变当前行
 		private void BindGrid()
 		{
+			//没有单据时停用表格，并把焦点移开：Mono 的表格去掉数据源后，进入、离开表格都会出错
+			this.dg.Enabled=CountUnDeletedRecord(truckUses,"TruckUses")!=0;
+			if(!this.dg.Enabled&&this.dg.ContainsFocus)
+				this.txtNavigation.Focus();
 			this.dg.DataSource=null;
-			if(CountUnDeletedRecord(truckUses,"TruckUses")!=0)
+			if(this.dg.Enabled)
 				this.dg.DataSource=dv;
 		}
 
@@ -952,8 +956,8 @@ namespace Bralatia.Truck.Client
 			try
 			{
 				this.Cursor=Cursors.WaitCursor;
-				// 结束日期加一天，使结束当天的出车单也在范围内
-				this.truckUses=truckUse.GetTruckUses(txtTruckUseId.Text,txtTruckId.Text,txtDepartmentId.Text,txtDriverId.Text,txtTruckUseTypeName.Text,dtpStartDate1.Value,dtpStartDate2.Value.AddDays(1),chkDateIgnore.Checked,assist.CompanyId,"TruckUses");
+				// 单据日期只到天，Between 含结束日期当天的出车单
+				this.truckUses=truckUse.GetTruckUses(txtTruckUseId.Text,txtTruckId.Text,txtDepartmentId.Text,txtDriverId.Text,txtTruckUseTypeName.Text,dtpStartDate1.Value,dtpStartDate2.Value,chkDateIgnore.Checked,assist.CompanyId,"TruckUses");
 				this.Cursor=Cursors.Default;
 			}
 			catch(Exception excep)
