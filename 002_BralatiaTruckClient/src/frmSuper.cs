@@ -294,14 +294,6 @@ namespace Bralatia.Truck.Client
 					//移动cell（Mono 的 DataGrid 没有行时移动会出错；没有绑定时也没有行）
 					if (dg.DataSource != null && dg.BindingContext[dg.DataSource,dg.DataMember].Count > 0)
 					{
-						// Mono 的 DataGrid 删除最后一行后，当前行仍是已删除的行，移动会出错：重新绑定，回到新的最后一行
-						if (rowNumber >= dg.BindingContext[dg.DataSource,dg.DataMember].Count)
-						{
-							object source = dg.DataSource;
-							dg.DataSource = null;
-							dg.DataSource = source;
-							rowNumber = dg.BindingContext[dg.DataSource,dg.DataMember].Count - 1;
-						}
 						dg.CurrentCell = new DataGridCell(-1,-1);
 						// Moving the current cell off the grid and back makes the DataGrid commit the
 						// text still being typed in the cell. Only then does EndCurrentEdit push the
