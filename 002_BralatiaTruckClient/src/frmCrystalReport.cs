@@ -204,6 +204,11 @@ namespace Bralatia.Truck.Client
 				{
 					components.Dispose();
 				}
+				if(rd != null)
+				{
+					rd.Close();
+					rd.Dispose();
+				}
 			}
 			base.Dispose(disposing);
 		}

@@ -71,6 +71,24 @@ namespace CrystalDecisions.CrystalReports.Engine
 			parameters.Add(new KeyValuePair<string, object>(name, val));
 		}
 
+		/// <summary>
+		/// 关闭报表：放下载入的报表文件、数据和参数
+		/// </summary>
+		public void Close()
+		{
+			fileName = null;
+			dataSource = null;
+			parameters.Clear();
+		}
+
+		/// <summary>
+		/// 释放报表文档；替代品没有引擎资源，只关闭报表
+		/// </summary>
+		public void Dispose()
+		{
+			Close();
+		}
+
 		internal string FileName { get { return fileName; } }
 
 		internal DataSet DataSource { get { return dataSource; } }
