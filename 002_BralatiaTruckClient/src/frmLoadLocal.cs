@@ -142,9 +142,8 @@ namespace Bralatia.Truck.Client {
           break;
 
         case 1:  //退出     
-          // The menu turned off in Load is turned back on only here, so this button is the path
-          // that gives the main menu back.
-          ClientAssist.EnableMenu(MdiParent, assist);
+          // The menu turned off in Load is turned back on by frmSuper.OnClosed, whichever way
+          // the form is closed.
           Close();
           break;
       }

@@ -35,6 +35,9 @@ namespace Bralatia.Truck.Client
 		//已挂上删除处理的表格视图
 		private System.Collections.ArrayList hookedLists = new System.Collections.ArrayList();
 
+		//本子窗体载入时锁定了主窗体的菜单
+		private bool menuLocked = false;
+
 		//用于判断是否有错误出现
 		protected bool isError = false;
 		//用于判断Combox是否为新增状态
@@ -319,6 +322,22 @@ namespace Bralatia.Truck.Client
 		{
 			base.OnLoad(e);
 			HookDataGrids(this);
+			menuLocked = IsMdiChild && MdiParent.Menu != null && MdiParent.Menu.MenuItems.Count > 0 && !MdiParent.Menu.MenuItems[0].Enabled;
+		}
+
+		/// <summary>
+		/// 锁定了主窗体菜单的子窗体无论怎样关闭（如 Ctrl+F4），都解锁菜单；
+		/// 另一个锁定菜单的子窗体还开着时（如刷新窗体时新开的同一窗体）不解锁
+		/// </summary>
+		protected override void OnClosed(EventArgs e)
+		{
+			base.OnClosed(e);
+			if(!menuLocked)
+				return;
+			foreach(Form child in MdiParent.MdiChildren)
+				if(child != this && child is frmSuper && ((frmSuper)child).menuLocked)
+					return;
+			ClientAssist.EnableMenu(MdiParent, assist);
 		}
 
 		private void HookDataGrids(Control iControl)
