@@ -525,7 +525,8 @@ namespace Bralatia.Truck.Client
 						for(int i = 0; i < iDataSet.Tables[iTableName].Rows.Count; i++)
 						{
 							DataRow dataRow = iDataSet.Tables[iTableName].Rows[i];
-							if(dataRow[iColumnName].ToString() == primaryKey) 
+							if(dataRow.RowState != DataRowState.Deleted
+								&& dataRow[iColumnName].ToString() == primaryKey) 
 							{
 								return dataRow;
 							}
@@ -1393,11 +1394,11 @@ namespace Bralatia.Truck.Client
 			string iParentId)
 		{
 			DataView view = new DataView(iDataTable);
-			// iParentId goes into the filter unquoted, so the expression reads it as a number, not
-			// a quoted string. Each call opens a fresh DataView over the same table. The recursion
+			// iParentId goes into the filter as a quoted string literal, which the expression
+			// converts to the column's type. Each call opens a fresh DataView over the same table. The recursion
 			// goes as deep as the tree, so parent ids must not form a cycle. This method never
 			// clears tv; callers clear it before the root call.
-			view.RowFilter = iColumnName3 + " = " + iParentId;
+			view.RowFilter = iColumnName3 + " = '" + iParentId.Replace("'", "''") + "'";
 			foreach(DataRowView rows in view)
 			{
 				// A null iNode adds at the tree root; every deeper call passes the node just made.
