@@ -172,6 +172,12 @@ namespace Bralatia.Truck.Client
 							System.Windows.Forms.DialogResult dlg = System.Windows.Forms.MessageBox.Show("记录还未保存, 是否要保存?","提示", System.Windows.Forms.MessageBoxButtons.YesNoCancel, System.Windows.Forms.MessageBoxIcon.Question);
 							if (    dlg == System.Windows.Forms.DialogResult.Yes) 
 							{
+								if (isNew && (!CheckPrimaryKey(trucks,"Trucks","TruckId",txtTruckId1.Text) || !CheckPrimaryKeyUnlimited(trucksName,"Trucks","TruckId",txtTruckId1.Text))) 
+								{
+									System.Windows.Forms.MessageBox.Show("车牌号码不能为空或已存在！","提示",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Exclamation);
+									txtTruckId1.Focus();
+									break;
+								}
 								// Operator and time stamps are written into the changed rows
 								// before GetChanges is taken, so they travel with the update.
 								UpdateTrace(trucks,"Trucks",assist.EmployeeId);
@@ -198,16 +204,17 @@ namespace Bralatia.Truck.Client
 									}
 
 									// Each call gets a fresh GetChanges of the whole dataset, so
-									// it sees all pending tables; nothing is accepted until every
-									// part has reported success.
+									// it sees all pending tables. The vehicle rows are stored by
+									// now and are accepted, so a retry does not send them again.
 									strr += truckCheckItem.UpdateTruckCheckItems(trucks.GetChanges());
 									strr += truckInsuranceItem.UpdateTruckInsuranceItems(trucks.GetChanges());
+									trucks.Tables["Trucks"].AcceptChanges();
 									this.Cursor = System.Windows.Forms.Cursors.Default;
 									if (strr.IndexOf("失败") ==-1) 
 									{
 										// AcceptChanges runs only after all three replies are free
-										// of "失败", so a partial failure leaves every row still
-										// marked as changed and the save can be retried.
+										// of "失败", so after a partial failure the items are
+										// still marked as changed and the save can be retried.
 										trucks.AcceptChanges();
 										System.Windows.Forms.MessageBox.Show(strr,"提示",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Information);
 										PaintListView(lv);
@@ -567,6 +574,7 @@ namespace Bralatia.Truck.Client
 								
 								str += truckCheckItem.UpdateTruckCheckItems(trucks.GetChanges());
 								str += truckInsuranceItem.UpdateTruckInsuranceItems(trucks.GetChanges());
+								trucks.Tables["Trucks"].AcceptChanges();
 								this.Cursor = System.Windows.Forms.Cursors.Default;
 								if (str.IndexOf("失败") ==-1) 
 								{
@@ -862,6 +870,7 @@ namespace Bralatia.Truck.Client
 
 										str += truckCheckItem.UpdateTruckCheckItems(trucks.GetChanges());
 										str += truckInsuranceItem.UpdateTruckInsuranceItems(trucks.GetChanges());
+										trucks.Tables["Trucks"].AcceptChanges();
 										this.Cursor = System.Windows.Forms.Cursors.Default;
 										if (str.IndexOf("失败") ==-1) 
 										{
