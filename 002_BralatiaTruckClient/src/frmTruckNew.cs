@@ -2188,6 +2188,12 @@ namespace Bralatia.Truck.Client
 							DialogResult result = MessageBox.Show("记录还未保存, 是否要保存?" ,"提示", MessageBoxButtons.YesNoCancel,MessageBoxIcon.Question);
 							if (result == DialogResult.Yes)
 							{
+								if (isNew && (!CheckPrimaryKey(trucks,"Trucks","TruckId",txtTruckId.Text) || !CheckPrimaryKeyUnlimited(trucksName,"Trucks","TruckId",txtTruckId.Text)))
+								{
+									MessageBox.Show("车牌号码不能为空或已存在！","提示",MessageBoxButtons.OK,MessageBoxIcon.Warning);
+									txtTruckId.Focus();
+									break;
+								}
 								UpdateTrace(trucks,"Trucks",assist.EmployeeId);
 								// Order matters. The vehicle rows go first through UpdateTrucks,
 								// and the check and insurance items follow only if that result has
@@ -2218,12 +2224,14 @@ namespace Bralatia.Truck.Client
 									{
 										str += truckCheckItem.UpdateTruckCheckItems(trucks.GetChanges());
 										str += truckInsuranceItem.UpdateTruckInsuranceItems(trucks.GetChanges());
+										trucks.Tables["Trucks"].AcceptChanges();
 										Cursor = Cursors.Default;
 										if (str.IndexOf("失败") == -1)
 										{
 											// AcceptChanges runs only when no step reported
-											// failure. After a partial failure the rows keep their
+											// failure. After a partial failure the items keep their
 											// pending state, so a later save resends them.
+											isNew = false;
 											trucks.AcceptChanges();
 											MessageBox.Show(str,"提示",MessageBoxButtons.OK,MessageBoxIcon.Information);
 											if (trucks.Tables["Trucks"].Rows.Count == 0)
@@ -2557,6 +2565,7 @@ namespace Bralatia.Truck.Client
 								{
 									str += truckCheckItem.UpdateTruckCheckItems(trucks.GetChanges());
 									str += truckInsuranceItem.UpdateTruckInsuranceItems(trucks.GetChanges());
+									trucks.Tables["Trucks"].AcceptChanges();
 									Cursor = Cursors.Default;
 									if (str.IndexOf("失败") == -1)
 									{
@@ -2655,6 +2664,7 @@ namespace Bralatia.Truck.Client
 								this.RefreshForm();
 								break;
 							}
+							isNew = false;
 							this.ShowInfo();
 							EnableButton(tb);
 							txtNavigation.Text = UpdateNavigator(this.BindingContext,trucks,"Trucks","辆车辆");
@@ -2813,6 +2823,7 @@ namespace Bralatia.Truck.Client
 										{
 											str += truckCheckItem.UpdateTruckCheckItems(trucks.GetChanges());
 											str += truckInsuranceItem.UpdateTruckInsuranceItems(trucks.GetChanges());
+											trucks.Tables["Trucks"].AcceptChanges();
 											Cursor = Cursors.Default;
 											if (str.IndexOf("失败") == -1)
 											{
