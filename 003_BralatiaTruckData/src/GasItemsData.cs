@@ -2,6 +2,7 @@ namespace Bralatia.Truck.Data
 {
 	using System;
 	using System.Data;
+	using System.Globalization;
 
 
 	/// <summary>
@@ -187,11 +188,11 @@ namespace Bralatia.Truck.Data
 
 			if(! iIgnoreDate)
 			{
-				// Access date literals go between # signs. ToShortDateString uses the current
-				// culture's format, so the query depends on that culture. Between includes both
-				// end dates.
-				strSql+= " AND (GasItemDate Between #"+iStartDate1.ToShortDateString();
-				strSql+= "# And #"+iStartDate2.ToShortDateString()+"#)";
+				// Access date literals go between # signs. The dates are written month-first with
+				// the invariant culture, so the query does not depend on the current culture.
+				// Between includes both end dates.
+				strSql+= " AND (GasItemDate Between #"+iStartDate1.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+				strSql+= "# And #"+iStartDate2.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture)+"#)";
 			}
 
 			strSql+= " ORDER BY GasItemId";
@@ -220,8 +221,8 @@ namespace Bralatia.Truck.Data
 
 			if(! iIgnoreDate)
 			{
-				strSql+= " AND (GasItemDate Between #"+iStartDate1.ToShortDateString();
-				strSql+= "# And #"+iStartDate2.ToShortDateString()+"#)";
+				strSql+= " AND (GasItemDate Between #"+iStartDate1.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+				strSql+= "# And #"+iStartDate2.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture)+"#)";
 			}
 
 			strSql+= " ORDER BY GasItemId";
