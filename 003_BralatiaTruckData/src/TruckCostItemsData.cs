@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
+using System.Globalization;
 
 using Bralatia.Truck.Super;
 
@@ -194,11 +195,11 @@ namespace Bralatia.Truck.Data
 			// returned.
 			if(!iIgnoreDate)
 			{
-				// Access date literals sit between # signs. ToShortDateString follows the current
-				// culture's format, which Access must be able to read. Between includes both end
+				// Access date literals sit between # signs. The dates are written month-first
+				// with the invariant culture, which Access reads the same way. Between includes both end
 				// dates.
-				mySql = mySql + " AND (TruckCostItemDate Between #" + iStartDate1.ToShortDateString();
-				mySql = mySql + "# And #" + iStartDate2.ToShortDateString() + "#)";
+				mySql = mySql + " AND (TruckCostItemDate Between #" + iStartDate1.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+				mySql = mySql + "# And #" + iStartDate2.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#)";
 			}
 			// 排序方向支持：升序：ASC。降序：DESC。AccessPage只单方向滚动，因此只能用升序
 			mySql += " ORDER BY TruckCostItemId";
