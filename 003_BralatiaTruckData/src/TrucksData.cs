@@ -1,5 +1,6 @@
 using System;
 using System.Data.OleDb;
+using System.Globalization;
 using Bralatia.Truck.Super;
 
 namespace Bralatia.Truck.Data
@@ -400,15 +401,15 @@ namespace Bralatia.Truck.Data
 				strSql=strSql+" AND TruckMasterName like '%"+SqlValue(iTruckMasterName)+"%'";
 				strSqlId=strSqlId+" AND TruckMasterName like '%"+SqlValue(iTruckMasterName)+"%'";
 			}
-			// The date range goes in as #date# literals built with ToShortDateString, which
-			// follows the current culture's short date format. BETWEEN includes both ends, and any
+			// The date range goes in as #date# literals written month-first with the invariant
+			// culture, whatever the current culture is. BETWEEN includes both ends, and any
 			// time of day is dropped.
 			if (!iIgnoreDate)
 			{
-				strSql=strSql+" AND (TruckBuyDate Between #"+iStartDate1.ToShortDateString();
-				strSql=strSql+"# And #"+iStartDate2.ToShortDateString()+"#)";
-				strSqlId=strSqlId+" AND (TruckBuyDate Between #"+iStartDate1.ToShortDateString();
-				strSqlId=strSqlId+"# And #"+iStartDate2.ToShortDateString()+"#)";
+				strSql=strSql+" AND (TruckBuyDate Between #"+iStartDate1.ToString("MM/dd/yyyy",CultureInfo.InvariantCulture);
+				strSql=strSql+"# And #"+iStartDate2.ToString("MM/dd/yyyy",CultureInfo.InvariantCulture)+"#)";
+				strSqlId=strSqlId+" AND (TruckBuyDate Between #"+iStartDate1.ToString("MM/dd/yyyy",CultureInfo.InvariantCulture);
+				strSqlId=strSqlId+"# And #"+iStartDate2.ToString("MM/dd/yyyy",CultureInfo.InvariantCulture)+"#)";
 			}
 			strSql+=" ORDER BY TruckId ";
 			string strTableName="Trucks";
@@ -479,10 +480,10 @@ namespace Bralatia.Truck.Data
 			}
 			if (!iIgnoreDate)
 			{
-				strSql=strSql+" AND (TruckBuyDate Between #"+iStartDate1.ToShortDateString();
-				strSql=strSql+"# And #"+iStartDate2.ToShortDateString()+"#)";
-				strSqlId=strSqlId+" AND (TruckBuyDate Between #"+iStartDate1.ToShortDateString();
-				strSqlId=strSqlId+"# And #"+iStartDate2.ToShortDateString()+"#)";
+				strSql=strSql+" AND (TruckBuyDate Between #"+iStartDate1.ToString("MM/dd/yyyy",CultureInfo.InvariantCulture);
+				strSql=strSql+"# And #"+iStartDate2.ToString("MM/dd/yyyy",CultureInfo.InvariantCulture)+"#)";
+				strSqlId=strSqlId+" AND (TruckBuyDate Between #"+iStartDate1.ToString("MM/dd/yyyy",CultureInfo.InvariantCulture);
+				strSqlId=strSqlId+"# And #"+iStartDate2.ToString("MM/dd/yyyy",CultureInfo.InvariantCulture)+"#)";
 			}
 			strSql+=" ORDER BY TruckId ";
 			// The unbracketed name is the key under which callers find this table in the DataSet.
