@@ -223,7 +223,7 @@ namespace Bralatia.Truck.Super
                 // so this method returns null as well.
                 result = this.GetOleDbCommand(iStoredProcName, iParameters);
                 //Build the return parameter.
-                result.Parameters.Add(
+                result.Parameters.Insert(0,
                     new OleDbParameter(
                     "ReturnValue",
                     OleDbType.Integer,
@@ -353,8 +353,9 @@ namespace Bralatia.Truck.Super
                 if (trans != null)
                     trans.Rollback();
                 // This sets only the local parameter. The caller's reference is not changed, so
-                // failure is not visible to it.
+                // the exception is rethrown to make the failure visible to it.
                 iDataSet = null;
+                throw;
             }
             finally
             {
