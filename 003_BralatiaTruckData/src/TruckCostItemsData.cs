@@ -256,8 +256,8 @@ namespace Bralatia.Truck.Data
 			if (iCostId!="") mySql = mySql + " AND CostId ='" + SqlText.Quote(iCostId) + "'";
 			if(!iIgnoreDate)
 			{
-				mySql = mySql + " AND (TruckCostItemDate Between #" + iStartDate1.ToShortDateString();
-				mySql = mySql + "# And #" + iStartDate2.ToShortDateString() + "#)";
+				mySql = mySql + " AND (TruckCostItemDate Between #" + iStartDate1.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+				mySql = mySql + "# And #" + iStartDate2.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#)";
 			}
 			// 排序方向支持：升序：ASC。降序：DESC。AccessPage只单方向滚动，因此只能用升序
 			mySql += " ORDER BY TruckCostItemId";
@@ -287,8 +287,8 @@ namespace Bralatia.Truck.Data
 			if (iCostId!="") mySql = mySql + " AND CostId ='" + SqlText.Quote(iCostId) + "'";
 			if(!iIgnoreDate)
 			{
-				mySql = mySql + " AND (TruckCostItemDate Between #" + iStartDate1.ToShortDateString();
-				mySql = mySql + "# And #" + iStartDate2.ToShortDateString() + "#)";
+				mySql = mySql + " AND (TruckCostItemDate Between #" + iStartDate1.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+				mySql = mySql + "# And #" + iStartDate2.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#)";
 			}
 			// The GROUP BY must list every column selected outside SUM, or Access rejects the
 			// query.
@@ -321,8 +321,8 @@ namespace Bralatia.Truck.Data
 			if (iCostId!="") mySql = mySql + " AND CostId ='" + SqlText.Quote(iCostId) + "'";
 			if(!iIgnoreDate)
 			{
-				mySql = mySql + " AND (TruckCostItemDate Between #" + iStartDate1.ToShortDateString();
-				mySql = mySql + "# And #" + iStartDate2.ToShortDateString() + "#)";
+				mySql = mySql + " AND (TruckCostItemDate Between #" + iStartDate1.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+				mySql = mySql + "# And #" + iStartDate2.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#)";
 			}
 			// CostName has to be grouped as well as CostId, because Access requires every column
 			// selected outside SUM to appear in the GROUP BY.

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
+using System.Globalization;
 using Bralatia.Truck.Super;
 namespace Bralatia.Truck.Data{
 /// <summary>
@@ -176,12 +177,12 @@ if (iTruckRepairName!="") vQuery=vQuery+" AND TruckRepairName ='"+SqlText(iTruck
 if (iTruckRepairItemIsRegular!="-1") vQuery=vQuery+" AND TruckRepairItemIsRegular ="+SqlFlag(iTruckRepairItemIsRegular);
 if (iTruckRepairItemIsOk!="-1") vQuery=vQuery+" AND TruckRepairItemIsOk ="+SqlFlag(iTruckRepairItemIsOk);
 
-// Dates are written as #...# literals in the short date format of the current culture, and Between
+// Dates are written as #...# literals month-first with the invariant culture, and Between
 // includes both ends.
 if (!iIgnoreDate)
 {
-	vQuery=vQuery+" AND (TruckRepairItemDate Between #"+iStartDate1.ToShortDateString();
-	vQuery=vQuery+"# And #"+iStartDate2.ToShortDateString()+"#)";
+	vQuery=vQuery+" AND (TruckRepairItemDate Between #"+iStartDate1.ToString("MM/dd/yyyy",CultureInfo.InvariantCulture);
+	vQuery=vQuery+"# And #"+iStartDate2.ToString("MM/dd/yyyy",CultureInfo.InvariantCulture)+"#)";
 }
 
 	vQuery=vQuery+" ORDER BY TruckRepairItemId";
@@ -209,8 +210,8 @@ if (iTruckRepairItemIsOk!="-1") vQuery=vQuery+" AND TruckRepairItemIsOk ="+SqlFl
 
 if (!iIgnoreDate)
 {
-	vQuery=vQuery+" AND (TruckRepairItemDate Between #"+iStartDate1.ToShortDateString();
-	vQuery=vQuery+"# And #"+iStartDate2.ToShortDateString()+"#)";
+	vQuery=vQuery+" AND (TruckRepairItemDate Between #"+iStartDate1.ToString("MM/dd/yyyy",CultureInfo.InvariantCulture);
+	vQuery=vQuery+"# And #"+iStartDate2.ToString("MM/dd/yyyy",CultureInfo.InvariantCulture)+"#)";
 }
 
 	vQuery=vQuery+" ORDER BY TruckRepairItemId";

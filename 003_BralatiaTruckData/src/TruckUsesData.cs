@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
+using System.Globalization;
 using System.Data.SqlClient;
 using Bralatia.Truck.Super;
 
@@ -244,11 +245,11 @@ namespace Bralatia.Truck.Data
 				vSqlStr = vSqlStr + " AND TruckUseTypeName like '" + EscapeSql(iTruckUseTypeName) + "%'";
 			if (!iIgnoreDate)
 			{
-				// The #date# form is Access/Jet date syntax. ToShortDateString follows the current
-				// culture, so the text the engine reads depends on the locale of the machine.
+				// The #date# form is Access/Jet date syntax, written month-first with the invariant
+				// culture, so the engine reads the same dates whatever the machine's locale.
 				// Between includes both ends of the range.
-				vSqlStr = vSqlStr + " AND (TruckUseDate Between #"+ iStartDate1.ToShortDateString();
-				vSqlStr = vSqlStr + "# And #"+ iStartDate2.ToShortDateString() +"#)";
+				vSqlStr = vSqlStr + " AND (TruckUseDate Between #"+ iStartDate1.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+				vSqlStr = vSqlStr + "# And #"+ iStartDate2.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) +"#)";
 			}		
 			vSqlStr = vSqlStr + " ORDER BY TruckUseId ";
 
@@ -279,8 +280,8 @@ namespace Bralatia.Truck.Data
 				vSqlStr = vSqlStr + " AND TruckUseTypeName like '" + EscapeSql(iTruckUseTypeName) + "%'";
 			if (!iIgnoreDate)
 			{
-				vSqlStr = vSqlStr + " AND (TruckUseDate Between #"+ iStartDate1.ToShortDateString();
-				vSqlStr = vSqlStr + "# And #"+ iStartDate2.ToShortDateString() +"#)";
+				vSqlStr = vSqlStr + " AND (TruckUseDate Between #"+ iStartDate1.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+				vSqlStr = vSqlStr + "# And #"+ iStartDate2.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) +"#)";
 			}
 			vSqlStr = vSqlStr + " ORDER BY TruckUseId ";
 

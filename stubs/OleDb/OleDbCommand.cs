@@ -112,7 +112,7 @@ namespace System.Data.OleDb
 		}
 
 		/// <summary>
-		/// 把引号外的 #日期#（调用方用 ToShortDateString() 按当前区域写成）改写成 'yyyy-MM-dd HH:mm:ss'。
+		/// 把引号外的 #日期#（与 Jet 一样按月在前的不变区域格式读）改写成 'yyyy-MM-dd HH:mm:ss'。
 		/// </summary>
 		private static string JetDates(string sql)
 		{
@@ -125,7 +125,7 @@ namespace System.Data.OleDb
 				if (sql[i] == '\'')
 					quoted = !quoted;
 				else if (sql[i] == '#' && !quoted && (end = sql.IndexOf('#', i + 1)) > i
-					&& DateTime.TryParse(sql.Substring(i + 1, end - i - 1), CultureInfo.CurrentCulture, DateTimeStyles.None, out date))
+					&& DateTime.TryParse(sql.Substring(i + 1, end - i - 1), CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
 				{
 					result.Append('\'').Append(date.ToString(DateFormat, CultureInfo.InvariantCulture)).Append('\'');
 					i = end;
