@@ -2332,9 +2332,9 @@ namespace Bralatia.Truck.Client
 			// "-1" tells GetEmployees not to filter on supervisor status. "true" and "false"
 			// select supervisors or non-supervisors.
 			string employeeIsCaptain = "-1";
-			if(cboEmployeeIsCaptain.SelectedItem.ToString() == "主管")
+			if(Convert.ToString(cboEmployeeIsCaptain.SelectedItem) == "主管")
 				employeeIsCaptain = "true";
-			else if(cboEmployeeIsCaptain.SelectedItem.ToString() == "不是主管")
+			else if(Convert.ToString(cboEmployeeIsCaptain.SelectedItem) == "不是主管")
 				employeeIsCaptain = "false";
 			try
 			{

@@ -1308,9 +1308,9 @@ namespace Bralatia.Truck.Client
 			if(tb.Buttons[0].Enabled == true)
 			{
 				string employeeIsCaptain = "-1";
-				if(cboEmployeeIsCaptain.SelectedItem.ToString() == "主管")
+				if(Convert.ToString(cboEmployeeIsCaptain.SelectedItem) == "主管")
 					employeeIsCaptain = "true";
-				else if(cboEmployeeIsCaptain.SelectedItem.ToString() == "不是主管")
+				else if(Convert.ToString(cboEmployeeIsCaptain.SelectedItem) == "不是主管")
 					employeeIsCaptain = "false";
 
 				try
