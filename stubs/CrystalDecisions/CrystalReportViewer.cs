@@ -70,6 +70,8 @@ namespace CrystalDecisions.Windows.Forms
 			lblArguments.Text = "";
 			dg.DataSource = null;
 			dg.CaptionText = "";
+			// 没有数据源的 DataGrid 得到又失去焦点时 Mono 出错：没有数据时表格不可用
+			dg.Enabled = false;
 			if (report == null)
 				return;
 
@@ -89,7 +91,10 @@ namespace CrystalDecisions.Windows.Forms
 				dg.CaptionText = table.TableName + "（" + table.Rows.Count + "）";
 				// Mono 的 DataGrid 绑定没有行的表时绘制出错；没有数据时只显示标题
 				if (table.Rows.Count > 0)
+				{
 					dg.DataSource = table;
+					dg.Enabled = true;
+				}
 			}
 		}
 	}
