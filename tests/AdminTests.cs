@@ -145,6 +145,10 @@ namespace Bralatia.Truck.Tests
 				driver.Dialogs.Clear();
 				frmEmployeeQuery query = Open<frmEmployeeQuery>(main, assist);
 				((TextBox)FormDriver.Field(query, "txtEmployeeName")).Text = "张";
+				// 主管一栏输入了文字而没有选择（Windows 的组合框这时没有选定项）：不按主管筛选
+				ComboBox captain = (ComboBox)FormDriver.Field(query, "cboEmployeeIsCaptain");
+				captain.SelectedIndex = -1;
+				captain.Text = "主";
 				FormDriver.Press(query, 0);
 				DataTable found = ((DataSet)FormDriver.Field(query, "employees")).Tables[0];
 				Assert.Equal(1, found.Rows.Count);

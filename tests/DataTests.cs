@@ -61,8 +61,8 @@ namespace Bralatia.Truck.Tests
 		public void DateRangeSearchFindsOnlyItemsInsideTheRange()
 		{
 			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-			// 程序按当前区域写 #日期#（zh-CN：#2006/5/3#）。
-			Thread.CurrentThread.CurrentCulture = new CultureInfo("zh-CN");
+			// #日期# 按 Jet 的月在前格式写，日在前的区域（en-GB：3/5/2006 是 5 月 3 日）也找得到。
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
 			try
 			{
 				using (var db = new TestDatabase())

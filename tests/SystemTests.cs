@@ -57,16 +57,23 @@ namespace Bralatia.Truck.Tests
 			{
 				Assist assist = FormDriver.Admin();
 				frmMain main = FormDriver.Main(assist);
-				FormDriver.Press(FormDriver.Open(new frmBackupLocal(main, assist)), 0);
+				frmBackupLocal backup = FormDriver.Open(new frmBackupLocal(main, assist));
+				FormDriver.Press(backup, 0);
 				Assert.True(File.Exists(Path.Combine(db.Root, "Data", "Backup", "Truck.mdb")));
+				FormDriver.Press(backup, 1);
 
 				int before = ColorCount(db);
 				new ColorsData(db.ConnectionString).Insert("C1", "0001", "红色", "", "admin", DateTime.Now);
 				Assert.Equal(before + 1, ColorCount(db));
 
-				FormDriver.Press(FormDriver.Open(new frmLoadLocal(main, assist)), 0);
+				frmLoadLocal form = FormDriver.Open(new frmLoadLocal(main, assist));
+				FormDriver.Press(form, 0);
 				Assert.Equal(before, ColorCount(db));
 				Assert.Equal("恢复数据完毕", driver.LastMessage);
+				// 用 Ctrl+F4 而不是退出按钮关闭，主窗体的菜单也恢复可用
+				Assert.False(main.Menu.MenuItems[0].Enabled);
+				FormDriver.Call(form, "ProcessCmdKey", new Message(), Keys.Control | Keys.F4);
+				Assert.True(main.Menu.MenuItems[0].Enabled);
 			}
 		}
 
