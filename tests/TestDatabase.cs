@@ -48,12 +48,12 @@ namespace Bralatia.Truck.Tests
 			DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
 			while (dir != null)
 			{
-				string client = Path.Combine(dir.FullName, "002_BralatiaTruckClient");
+				string client = Path.Combine(dir.FullName, "Bralatia.Truck.Client");
 				if (File.Exists(Path.Combine(client, "Data", "Truck.mdb")))
 					return client;
 				dir = dir.Parent;
 			}
-			throw new FileNotFoundException("002_BralatiaTruckClient/Data/Truck.mdb");
+			throw new FileNotFoundException("Bralatia.Truck.Client/Data/Truck.mdb");
 		}
 
 		private static void CopyFolder(string source, string target)
