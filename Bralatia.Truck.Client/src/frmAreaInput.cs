@@ -407,10 +407,10 @@ namespace Bralatia.Truck.Client
 							DataRow row=areas.Tables["Areas"].Rows[i];
 							if(row.RowState!=DataRowState.Deleted)
 							{
-								// A sub-place's code begins with its parent's code, so this prefix
-								// match deletes the selected place together with all of its
-								// sub-places. Any other code that happens to begin with the same
-								// characters is deleted as well.
+								// A sub-place's code is its parent's code followed by a three-digit
+								// part, so only sub-places begin with the selected code, and this
+								// prefix match deletes the selected place together with all of its
+								// sub-places.
 								if((row["AreaId"].ToString()).StartsWith(idTemp))
 								{
 									row.Delete();

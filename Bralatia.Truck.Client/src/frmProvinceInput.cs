@@ -279,8 +279,8 @@ namespace Bralatia.Truck.Client
 					try
 					{
 						// Next page first moves from the first page to its last row, then advances
-						// by pageCount, stopping at the last row. For example, with 25 rows and
-						// pageCount 10, starting from row 0 you go to 9, then 19, then 24.
+						// by pageCount in the same click, stopping at the last row. For example,
+						// with 25 rows and pageCount 10, starting from row 0 you go to 19, then 24.
 						if(dg.CurrentCell.RowNumber<pageCount&&CountUnDeletedRecord(provinces,"Provinces")>=pageCount)
 							dg.CurrentCell=new DataGridCell(pageCount-1,dg.CurrentCell.ColumnNumber);
 						if(CountUnDeletedRecord(provinces,"Provinces")-1-dg.CurrentCell.RowNumber<=pageCount)
