@@ -2,7 +2,6 @@ namespace Bralatia.Truck.Data
 {
 	using System;
 	using System.Data;
-	using System.Globalization;
 
 
 	/// <summary>
@@ -191,8 +190,8 @@ namespace Bralatia.Truck.Data
 				// Access date literals go between # signs. The dates are written month-first with
 				// the invariant culture, so the query does not depend on the current culture.
 				// Between includes both end dates.
-				strSql+= " AND (GasItemDate Between #"+iStartDate1.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
-				strSql+= "# And #"+iStartDate2.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture)+"#)";
+				strSql+= " AND (GasItemDate Between #"+JetDate(iStartDate1);
+				strSql+= "# And #"+JetDate(iStartDate2)+"#)";
 			}
 
 			strSql+= " ORDER BY GasItemId";
@@ -221,8 +220,8 @@ namespace Bralatia.Truck.Data
 
 			if(! iIgnoreDate)
 			{
-				strSql+= " AND (GasItemDate Between #"+iStartDate1.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
-				strSql+= "# And #"+iStartDate2.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture)+"#)";
+				strSql+= " AND (GasItemDate Between #"+JetDate(iStartDate1);
+				strSql+= "# And #"+JetDate(iStartDate2)+"#)";
 			}
 
 			strSql+= " ORDER BY GasItemId";

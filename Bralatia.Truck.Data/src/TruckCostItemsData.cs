@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
-using System.Globalization;
 
 using Bralatia.Truck.Super;
 
@@ -198,8 +197,8 @@ namespace Bralatia.Truck.Data
 				// Access date literals sit between # signs. The dates are written month-first
 				// with the invariant culture, which Access reads the same way. Between includes both end
 				// dates.
-				mySql = mySql + " AND (TruckCostItemDate Between #" + iStartDate1.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
-				mySql = mySql + "# And #" + iStartDate2.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#)";
+				mySql = mySql + " AND (TruckCostItemDate Between #" + JetDate(iStartDate1);
+				mySql = mySql + "# And #" + JetDate(iStartDate2) + "#)";
 			}
 			// 排序方向支持：升序：ASC。降序：DESC。AccessPage只单方向滚动，因此只能用升序
 			mySql += " ORDER BY TruckCostItemId";
@@ -256,8 +255,8 @@ namespace Bralatia.Truck.Data
 			if (iCostId!="") mySql = mySql + " AND CostId ='" + SqlText.Quote(iCostId) + "'";
 			if(!iIgnoreDate)
 			{
-				mySql = mySql + " AND (TruckCostItemDate Between #" + iStartDate1.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
-				mySql = mySql + "# And #" + iStartDate2.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#)";
+				mySql = mySql + " AND (TruckCostItemDate Between #" + JetDate(iStartDate1);
+				mySql = mySql + "# And #" + JetDate(iStartDate2) + "#)";
 			}
 			// 排序方向支持：升序：ASC。降序：DESC。AccessPage只单方向滚动，因此只能用升序
 			mySql += " ORDER BY TruckCostItemId";
@@ -287,8 +286,8 @@ namespace Bralatia.Truck.Data
 			if (iCostId!="") mySql = mySql + " AND CostId ='" + SqlText.Quote(iCostId) + "'";
 			if(!iIgnoreDate)
 			{
-				mySql = mySql + " AND (TruckCostItemDate Between #" + iStartDate1.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
-				mySql = mySql + "# And #" + iStartDate2.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#)";
+				mySql = mySql + " AND (TruckCostItemDate Between #" + JetDate(iStartDate1);
+				mySql = mySql + "# And #" + JetDate(iStartDate2) + "#)";
 			}
 			// The GROUP BY must list every column selected outside SUM, or Access rejects the
 			// query.
@@ -321,8 +320,8 @@ namespace Bralatia.Truck.Data
 			if (iCostId!="") mySql = mySql + " AND CostId ='" + SqlText.Quote(iCostId) + "'";
 			if(!iIgnoreDate)
 			{
-				mySql = mySql + " AND (TruckCostItemDate Between #" + iStartDate1.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
-				mySql = mySql + "# And #" + iStartDate2.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#)";
+				mySql = mySql + " AND (TruckCostItemDate Between #" + JetDate(iStartDate1);
+				mySql = mySql + "# And #" + JetDate(iStartDate2) + "#)";
 			}
 			// CostName has to be grouped as well as CostId, because Access requires every column
 			// selected outside SUM to appear in the GROUP BY.

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
-using System.Globalization;
 using Bralatia.Truck.Super;
 namespace Bralatia.Truck.Data{
 /// <summary>
@@ -181,8 +180,8 @@ if (iTruckRepairItemIsOk!="-1") vQuery=vQuery+" AND TruckRepairItemIsOk ="+SqlFl
 // includes both ends.
 if (!iIgnoreDate)
 {
-	vQuery=vQuery+" AND (TruckRepairItemDate Between #"+iStartDate1.ToString("MM/dd/yyyy",CultureInfo.InvariantCulture);
-	vQuery=vQuery+"# And #"+iStartDate2.ToString("MM/dd/yyyy",CultureInfo.InvariantCulture)+"#)";
+	vQuery=vQuery+" AND (TruckRepairItemDate Between #"+JetDate(iStartDate1);
+	vQuery=vQuery+"# And #"+JetDate(iStartDate2)+"#)";
 }
 
 	vQuery=vQuery+" ORDER BY TruckRepairItemId";
@@ -210,8 +209,8 @@ if (iTruckRepairItemIsOk!="-1") vQuery=vQuery+" AND TruckRepairItemIsOk ="+SqlFl
 
 if (!iIgnoreDate)
 {
-	vQuery=vQuery+" AND (TruckRepairItemDate Between #"+iStartDate1.ToString("MM/dd/yyyy",CultureInfo.InvariantCulture);
-	vQuery=vQuery+"# And #"+iStartDate2.ToString("MM/dd/yyyy",CultureInfo.InvariantCulture)+"#)";
+	vQuery=vQuery+" AND (TruckRepairItemDate Between #"+JetDate(iStartDate1);
+	vQuery=vQuery+"# And #"+JetDate(iStartDate2)+"#)";
 }
 
 	vQuery=vQuery+" ORDER BY TruckRepairItemId";

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
-using System.Globalization;
 using System.Data.SqlClient;
 using Bralatia.Truck.Super;
 
@@ -248,8 +247,8 @@ namespace Bralatia.Truck.Data
 				// The #date# form is Access/Jet date syntax, written month-first with the invariant
 				// culture, so the engine reads the same dates whatever the machine's locale.
 				// Between includes both ends of the range.
-				vSqlStr = vSqlStr + " AND (TruckUseDate Between #"+ iStartDate1.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
-				vSqlStr = vSqlStr + "# And #"+ iStartDate2.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) +"#)";
+				vSqlStr = vSqlStr + " AND (TruckUseDate Between #"+ JetDate(iStartDate1);
+				vSqlStr = vSqlStr + "# And #"+ JetDate(iStartDate2) +"#)";
 			}		
 			vSqlStr = vSqlStr + " ORDER BY TruckUseId ";
 
@@ -280,8 +279,8 @@ namespace Bralatia.Truck.Data
 				vSqlStr = vSqlStr + " AND TruckUseTypeName like '" + EscapeSql(iTruckUseTypeName) + "%'";
 			if (!iIgnoreDate)
 			{
-				vSqlStr = vSqlStr + " AND (TruckUseDate Between #"+ iStartDate1.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
-				vSqlStr = vSqlStr + "# And #"+ iStartDate2.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) +"#)";
+				vSqlStr = vSqlStr + " AND (TruckUseDate Between #"+ JetDate(iStartDate1);
+				vSqlStr = vSqlStr + "# And #"+ JetDate(iStartDate2) +"#)";
 			}
 			vSqlStr = vSqlStr + " ORDER BY TruckUseId ";
 

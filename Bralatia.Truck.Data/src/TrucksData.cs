@@ -1,6 +1,5 @@
 using System;
 using System.Data.OleDb;
-using System.Globalization;
 using Bralatia.Truck.Super;
 
 namespace Bralatia.Truck.Data
@@ -406,10 +405,10 @@ namespace Bralatia.Truck.Data
 			// time of day is dropped.
 			if (!iIgnoreDate)
 			{
-				strSql=strSql+" AND (TruckBuyDate Between #"+iStartDate1.ToString("MM/dd/yyyy",CultureInfo.InvariantCulture);
-				strSql=strSql+"# And #"+iStartDate2.ToString("MM/dd/yyyy",CultureInfo.InvariantCulture)+"#)";
-				strSqlId=strSqlId+" AND (TruckBuyDate Between #"+iStartDate1.ToString("MM/dd/yyyy",CultureInfo.InvariantCulture);
-				strSqlId=strSqlId+"# And #"+iStartDate2.ToString("MM/dd/yyyy",CultureInfo.InvariantCulture)+"#)";
+				strSql=strSql+" AND (TruckBuyDate Between #"+JetDate(iStartDate1);
+				strSql=strSql+"# And #"+JetDate(iStartDate2)+"#)";
+				strSqlId=strSqlId+" AND (TruckBuyDate Between #"+JetDate(iStartDate1);
+				strSqlId=strSqlId+"# And #"+JetDate(iStartDate2)+"#)";
 			}
 			strSql+=" ORDER BY TruckId ";
 			string strTableName="Trucks";
@@ -480,10 +479,10 @@ namespace Bralatia.Truck.Data
 			}
 			if (!iIgnoreDate)
 			{
-				strSql=strSql+" AND (TruckBuyDate Between #"+iStartDate1.ToString("MM/dd/yyyy",CultureInfo.InvariantCulture);
-				strSql=strSql+"# And #"+iStartDate2.ToString("MM/dd/yyyy",CultureInfo.InvariantCulture)+"#)";
-				strSqlId=strSqlId+" AND (TruckBuyDate Between #"+iStartDate1.ToString("MM/dd/yyyy",CultureInfo.InvariantCulture);
-				strSqlId=strSqlId+"# And #"+iStartDate2.ToString("MM/dd/yyyy",CultureInfo.InvariantCulture)+"#)";
+				strSql=strSql+" AND (TruckBuyDate Between #"+JetDate(iStartDate1);
+				strSql=strSql+"# And #"+JetDate(iStartDate2)+"#)";
+				strSqlId=strSqlId+" AND (TruckBuyDate Between #"+JetDate(iStartDate1);
+				strSqlId=strSqlId+"# And #"+JetDate(iStartDate2)+"#)";
 			}
 			strSql+=" ORDER BY TruckId ";
 			// The unbracketed name is the key under which callers find this table in the DataSet.

@@ -157,6 +157,17 @@ namespace Bralatia.Truck.Super
         }
 
         /// <summary>
+        /// Write a date for a #date# literal. Jet reads these month first, so the date is written
+        /// month first with the invariant culture, whatever the current culture is.
+        /// </summary>
+        /// <param name="iDate">The date; any time of day is dropped.</param>
+        /// <returns>The date as MM/dd/yyyy.</returns>
+        protected static string JetDate(DateTime iDate)
+        {
+            return iDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
         /// Get a new OleDbCommand instance by a sql string.
         /// </summary>
         /// <param name="iCommandText">Database sql query string.</param>
