@@ -290,8 +290,10 @@ namespace Bralatia.Truck.Client
                 case 2://下
                     try
                     {
-                        // Moves forward one page, stopping at the last row; with pageCount 10 and
-                        // 25 rows, row 18 goes to 24 and row 5 goes to 15.
+                        // Moves forward one page, stopping at the last row. From the first page it
+                        // first goes to that page's last row and then a page on in the same click,
+                        // so each click shows the next whole page; with pageCount 10 and 25 rows,
+                        // row 5 goes to 19 and row 18 goes to 24.
                         if (dg.CurrentCell.RowNumber < pageCount && CountUnDeletedRecord(roles,"Roles")>=pageCount)
                             dg.CurrentCell = new DataGridCell(pageCount - 1, dg.CurrentCell.ColumnNumber);
 
